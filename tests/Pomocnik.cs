@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Npgsql;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GastroSystem.Tests
+{
+    /// <summary>
+    /// Test database gastro_test, made anew from src/schema.sql for each test class instance.
+    /// </summary>
+    public static class Databaze
+    {
+        public const string ConnStr = "Host=localhost;Port=5432;Database=gastro_test;Username=gastro;Password=gastro";
+
+        public static void Obnov()
+        {
+            using (var conn = new NpgsqlConnection(ConnStr.Replace("gastro_test", "postgres")))
+            {
+                conn.Open();
+                using (var cmd = new NpgsqlCommand("SELECT 1 FROM pg_database WHERE datname = 'gastro_test'", conn))
+                    if (cmd.ExecuteScalar() == null)
+                        new NpgsqlCommand("CREATE DATABASE gastro_test", conn).ExecuteNonQuery();
+            }
+            string schema = System.IO.File.ReadAllText(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql"));
+            Prikaz("DROP SCHEMA public CASCADE; CREATE SCHEMA public; " + schema);
+        }
+
+        public static void Prikaz(string sql, params object[] parametry)
+        {
+            using (var conn = new NpgsqlConnection(ConnStr))
+            {
+                conn.Open();
+                using (var cmd = new NpgsqlCommand(sql, conn))
+                {
+                    for (int i = 0; i < parametry.Length; i++)
+                        cmd.Parameters.AddWithValue("p" + i, parametry[i]);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        /// <summary>The first column of each row, as text joined with "|".</summary>
+        public static string Hodnoty(string sql, params object[] parametry)
+        {
+            var radky = new List<string>();
+            using (var conn = new NpgsqlConnection(ConnStr))
+            {
+                conn.Open();
+                using (var cmd = new NpgsqlCommand(sql, conn))
+                {
+                    for (int i = 0; i < parametry.Length; i++)
+                        cmd.Parameters.AddWithValue("p" + i, parametry[i]);
+                    using (var rdr = cmd.ExecuteReader())
+                        while (rdr.Read())
+                            radky.Add(Convert.ToString(rdr[0], System.Globalization.CultureInfo.InvariantCulture));
+                }
+            }
+            return string.Join("|", radky);
+        }
+    }
+
+    /// <summary>
+    /// Answers the modal forms that an action opens, in order, from a WinForms timer: each handler
+    /// gets the next form that comes on top. Message boxes are recorded as "caption: text".
+    /// </summary>
+    public class Ui
+    {
+        public readonly List<string> Zpravy = new List<string>();
+        private readonly Queue<Action<Form>> odpovedi;
+        private readonly HashSet<Form> zaneprazdnene = new HashSet<Form>();
+        private Form posledni;
+        private DateTime konec;
+
+        private Ui(Action<Form>[] odpovedi)
+        {
+            this.odpovedi = new Queue<Action<Form>>(odpovedi);
+        }
+
+        public static Ui Spust(Action akce, params Action<Form>[] odpovedi)
+        {
+            var ui = new Ui(odpovedi);
+            ui.konec = DateTime.Now.AddSeconds(60);
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) => ui.Tik();
+                timer.Start();
+                akce();
+                timer.Stop();
+            }
+            Assert.True(ui.odpovedi.Count == 0, "nepoužité odpovědi: " + ui.odpovedi.Count + "; zprávy: " + string.Join(" / ", ui.Zpravy));
+            return ui;
+        }
+
+        void Tik()
+        {
+            Form horni = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && (f.Modal || JeZprava(f)));
+            if (horni == null || horni == posledni || zaneprazdnene.Contains(horni) || horni.DialogResult != DialogResult.None)
+                return;
+            posledni = horni;
+            if (JeZprava(horni))
+                Zpravy.Add(horni.Text + ": " + Pole<string>(horni, "msgbox_text"));
+            if (odpovedi.Count == 0 || DateTime.Now > konec)
+            {
+                horni.DialogResult = DialogResult.Cancel;
+                return;
+            }
+            // The handler runs from the message loop, not from the tick: Mono fires no tick of a
+            // timer whose handler is still running, and a handler may open another modal form.
+            zaneprazdnene.Add(horni);
+            // A form still open after its handler waits for a new form to come on top, unless forms
+            // were answered while the handler ran (a refused close): then it takes the next handler.
+            Action<Form> odpoved = odpovedi.Dequeue();
+            int pred = odpovedi.Count;
+            horni.BeginInvoke(new Action(() =>
+            {
+                try { odpoved(horni); }
+                finally { zaneprazdnene.Remove(horni); }
+                posledni = odpovedi.Count == pred ? horni : null;
+            }));
+        }
+
+        static bool JeZprava(Form f) { return f.GetType().Name == "MessageBoxForm"; }
+
+        public static readonly Action<Form> Ok = f => f.DialogResult = DialogResult.OK;
+        public static readonly Action<Form> Ano = f => f.DialogResult = DialogResult.Yes;
+        public static readonly Action<Form> Ne = f => f.DialogResult = DialogResult.No;
+
+        public static T Pole<T>(object o, string nazev)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(nazev, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new ArgumentException(nazev);
+        }
+
+        public static object Vyvolej(object o, string metoda, params object[] argumenty)
+        {
+            return o.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, argumenty);
+        }
+
+        public static void Klik(object form, string tlacitko)
+        {
+            object prvek = Pole<object>(form, tlacitko);
+            if (prvek is ToolStripItem) ((ToolStripItem)prvek).PerformClick();
+            else ((Button)prvek).PerformClick();
+        }
+    }
+}
