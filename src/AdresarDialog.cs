@@ -53,7 +53,7 @@ namespace GastroSystem
             dataGridViewKontakty.AutoGenerateColumns = false;              //Nastaví, že datagridview nevygeneruje sloupce automaticky
             dataGridViewKontakty.Enabled = true;
 
-            buttonNacist.PerformClick();
+            buttonNacist_Click(this, EventArgs.Empty);
         }
 
         /// <summary>

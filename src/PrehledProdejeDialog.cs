@@ -56,6 +56,9 @@ namespace GastroSystem
             mena = menaP;                       // Ulozeni meny
             chart1.Visible = false;            // Schovej graf
 
+            // Prvotni vyber
+            radioButtonTyden.Checked = true;
+
             // Branches must be loaded before the combo is filled, because combo positions follow
             // the order of sklady.
             nacistStrediskaDB();                // Nacteme obchodni strediska
@@ -70,9 +73,6 @@ namespace GastroSystem
                 // here.
                 comboBoxKasa.SelectedIndex = 0;
             }
-
-            // Prvotni vyber
-            radioButtonTyden.Checked = true;
         }
 
         /*

@@ -85,12 +85,14 @@ namespace GastroSystem.Tests
         {
             var ui = new Ui(odpovedi);
             ui.konec = DateTime.Now.AddSeconds(60);
+            System.Threading.ThreadExceptionEventHandler vyjimka = (s, e) => ui.Zpravy.Add("Výjimka: " + e.Exception);
+            Application.ThreadException += vyjimka;
             using (var timer = new Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) => ui.Tik();
                 timer.Start();
-                akce();
-                timer.Stop();
+                try { akce(); }
+                finally { timer.Stop(); Application.ThreadException -= vyjimka; }
             }
             Assert.True(ui.odpovedi.Count == 0, "nepoužité odpovědi: " + ui.odpovedi.Count + "; zprávy: " + string.Join(" / ", ui.Zpravy));
             return ui;
@@ -143,6 +145,15 @@ namespace GastroSystem.Tests
         public static object Vyvolej(object o, string metoda, params object[] argumenty)
         {
             return o.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, argumenty);
+        }
+
+        /// <summary>Types a value into a grid cell as a user does and leaves the cell.</summary>
+        public static void Uprav(DataGridView grid, int radek, int sloupec, string hodnota)
+        {
+            grid.CurrentCell = grid.Rows[radek].Cells[sloupec];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = hodnota;
+            grid.EndEdit();
         }
 
         public static void Klik(object form, string tlacitko)
