@@ -132,6 +132,28 @@ namespace GastroSystem.Tests
         public static readonly Action<Form> Ano = f => f.DialogResult = DialogResult.Yes;
         public static readonly Action<Form> Ne = f => f.DialogResult = DialogResult.No;
 
+        public static Action<Form> Prihlasit(string login, string heslo)
+        {
+            return f =>
+            {
+                Pole<TextBox>(f, "textBoxLogin").Text = login;
+                Pole<TextBox>(f, "textBoxHeslo").Text = heslo;
+                f.DialogResult = DialogResult.OK;
+            };
+        }
+
+        /// <summary>
+        /// Opens the main window, signs in admin, runs akce on it, closes it and answers the forms
+        /// that akce opens with odpovedi.
+        /// </summary>
+        public static Ui Hlavni(Action<Form> akce, params Action<Form>[] odpovedi)
+        {
+            var okno = new HlavniOkno(Databaze.ConnStr, "Kč", 1);
+            var vse = new List<Action<Form>> { Prihlasit("admin", "admin"), f => { akce(f); if (f.Visible) f.Close(); } };
+            vse.AddRange(odpovedi);
+            return Spust(() => okno.ShowDialog(), vse.ToArray());
+        }
+
         public static T Pole<T>(object o, string nazev)
         {
             for (Type t = o.GetType(); t != null; t = t.BaseType)

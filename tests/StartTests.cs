@@ -7,25 +7,15 @@ namespace GastroSystem.Tests
     {
         public StartTests() { Databaze.Obnov(); }
 
-        static System.Action<Form> Prihlasit(string login, string heslo)
-        {
-            return f =>
-            {
-                Ui.Pole<TextBox>(f, "textBoxLogin").Text = login;
-                Ui.Pole<TextBox>(f, "textBoxHeslo").Text = heslo;
-                f.DialogResult = DialogResult.OK;
-            };
-        }
-
         [Fact]
         public void PrihlaseniOdmitneSpatneHesloAPrazdnyLoginPakOtevreOkno()
         {
             string uzivatel = null;
             var okno = new HlavniOkno(Databaze.ConnStr, "Kč", 1);
             var ui = Ui.Spust(() => okno.ShowDialog(),
-                Prihlasit("admin", "spatne"), Ui.Ok,
-                Prihlasit("", "admin"), Ui.Ok,
-                Prihlasit("admin", "admin"),
+                Ui.Prihlasit("admin", "spatne"), Ui.Ok,
+                Ui.Prihlasit("", "admin"), Ui.Ok,
+                Ui.Prihlasit("admin", "admin"),
                 f => { uzivatel = Ui.Pole<Label>(f, "labelUzivatel").Text; f.Close(); });
             Assert.Equal(new[] { "Chyba: Špatné přihlašovací jméno nebo heslo.", "Chyba: Login není vyplněn." }, ui.Zpravy);
             Assert.Equal("Přihlášen: admin (Administrátor)", uzivatel);
