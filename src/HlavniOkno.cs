@@ -21,6 +21,8 @@ namespace GastroSystem
         private ToolStripMenuItem menuEvidence;
         private ToolStripMenuItem menuAdresar;
         private ToolStripMenuItem menuInventury;
+        private ToolStripMenuItem menuSklady;
+        private ToolStripMenuItem menuPrijemky;
         private ToolStripMenuItem menuPokladna;
         private ToolStripMenuItem menuPrehledProdeje;
         private ToolStripMenuItem menuNovyUcet;
@@ -185,6 +187,16 @@ namespace GastroSystem
             otevrit(new AdresarDialog(connString));
         }
 
+        private void menuSklady_Click(object sender, EventArgs e)
+        {
+            otevrit(new SkladDialog(connString));
+        }
+
+        private void menuPrijemky_Click(object sender, EventArgs e)
+        {
+            otevrit(new PrijemkaDialog(connString));
+        }
+
         private void menuInventury_Click(object sender, EventArgs e)
         {
             otevrit(new InventuraDialog(connString));
@@ -289,6 +301,8 @@ namespace GastroSystem
             menuEvidence = polozka("Evidence", null);
             menuAdresar = polozka("Adresář", menuAdresar_Click);
             menuInventury = polozka("Inventury", menuInventury_Click);
+            menuSklady = polozka("Sklady", menuSklady_Click);
+            menuPrijemky = polozka("Příjemky", menuPrijemky_Click);
             menuPokladna = polozka("Pokladna", null);
             menuPrehledProdeje = polozka("Přehled prodeje", menuPrehledProdeje_Click);
             menuNovyUcet = polozka("Nový účet", menuNovyUcet_Click);
@@ -303,7 +317,7 @@ namespace GastroSystem
             dataGridViewUcty = new DataGridView();
             ((System.ComponentModel.ISupportInitialize)(dataGridViewUcty)).BeginInit();
             SuspendLayout();
-            menuEvidence.DropDownItems.AddRange(new ToolStripItem[] { menuAdresar, menuInventury });
+            menuEvidence.DropDownItems.AddRange(new ToolStripItem[] { menuAdresar, menuSklady, menuPrijemky, menuInventury });
             menuPokladna.DropDownItems.AddRange(new ToolStripItem[] { menuNovyUcet, menuPrehledProdeje });
             menuUzivatel.DropDownItems.AddRange(new ToolStripItem[] { menuPrihlasitDalsiho, menuPrepnout, menuZmenitHeslo, menuUpravitUzivatele, menuOdhlasit });
             menuStrip.Items.AddRange(new ToolStripItem[] { menuEvidence, menuPokladna, menuUzivatel });
