@@ -21,6 +21,7 @@ namespace GastroSystem
         private ToolStripMenuItem menuEvidence;
         private ToolStripMenuItem menuAdresar;
         private ToolStripMenuItem menuInventury;
+        private ToolStripMenuItem menuSortiment;
         private ToolStripMenuItem menuSklady;
         private ToolStripMenuItem menuPrijemky;
         private ToolStripMenuItem menuPokladna;
@@ -187,6 +188,11 @@ namespace GastroSystem
             otevrit(new AdresarDialog(connString));
         }
 
+        private void menuSortiment_Click(object sender, EventArgs e)
+        {
+            otevrit(new SortimentDialog(connString));
+        }
+
         private void menuSklady_Click(object sender, EventArgs e)
         {
             otevrit(new SkladDialog(connString));
@@ -301,6 +307,7 @@ namespace GastroSystem
             menuEvidence = polozka("Evidence", null);
             menuAdresar = polozka("Adresář", menuAdresar_Click);
             menuInventury = polozka("Inventury", menuInventury_Click);
+            menuSortiment = polozka("Sortiment", menuSortiment_Click);
             menuSklady = polozka("Sklady", menuSklady_Click);
             menuPrijemky = polozka("Příjemky", menuPrijemky_Click);
             menuPokladna = polozka("Pokladna", null);
@@ -317,7 +324,7 @@ namespace GastroSystem
             dataGridViewUcty = new DataGridView();
             ((System.ComponentModel.ISupportInitialize)(dataGridViewUcty)).BeginInit();
             SuspendLayout();
-            menuEvidence.DropDownItems.AddRange(new ToolStripItem[] { menuAdresar, menuSklady, menuPrijemky, menuInventury });
+            menuEvidence.DropDownItems.AddRange(new ToolStripItem[] { menuAdresar, menuSortiment, menuSklady, menuPrijemky, menuInventury });
             menuPokladna.DropDownItems.AddRange(new ToolStripItem[] { menuNovyUcet, menuPrehledProdeje });
             menuUzivatel.DropDownItems.AddRange(new ToolStripItem[] { menuPrihlasitDalsiho, menuPrepnout, menuZmenitHeslo, menuUpravitUzivatele, menuOdhlasit });
             menuStrip.Items.AddRange(new ToolStripItem[] { menuEvidence, menuPokladna, menuUzivatel });

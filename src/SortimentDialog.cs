@@ -177,6 +177,8 @@ namespace GastroSystem
             // only in the old list and are dropped. Changing the filter or answering No on save
             // discards them.
             vybranySortiment = zzz;
+            // The old position may lie past the end of the new list, which the grid cannot move from.
+            bindingSource.Position = 0;
             bindingSource.DataSource = vybranySortiment;
         }
         private void smazSortiment()
@@ -347,7 +349,7 @@ namespace GastroSystem
         {
             // Kept as text so CellEndEdit can compare against it and restore it. This one field
             // serves whichever cell is being edited.
-            predUpravou = dataGridView1.CurrentCell.Value.ToString();
+            predUpravou = Convert.ToString(dataGridView1.CurrentCell.Value);
         }
         private void dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {

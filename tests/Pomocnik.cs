@@ -120,9 +120,19 @@ namespace GastroSystem.Tests
             int pred = odpovedi.Count;
             horni.BeginInvoke(new Action(() =>
             {
-                try { odpoved(horni); }
+                try
+                {
+                    odpoved(horni);
+                    posledni = odpovedi.Count == pred ? horni : null;
+                }
+                catch (Exception e)
+                {
+                    // A failed handler closes everything, so the test ends and reports it.
+                    Zpravy.Add("Výjimka: " + e);
+                    odpovedi.Clear();
+                    posledni = null;
+                }
                 finally { zaneprazdnene.Remove(horni); }
-                posledni = odpovedi.Count == pred ? horni : null;
             }));
         }
 
@@ -174,7 +184,8 @@ namespace GastroSystem.Tests
         {
             grid.CurrentCell = grid.Rows[radek].Cells[sloupec];
             grid.BeginEdit(true);
-            grid.EditingControl.Text = hodnota;
+            if (grid.EditingControl is ComboBox) ((ComboBox)grid.EditingControl).SelectedItem = hodnota;
+            else grid.EditingControl.Text = hodnota;
             grid.EndEdit();
         }
 
