@@ -22,6 +22,7 @@ namespace GastroSystem
         private ToolStripMenuItem menuAdresar;
         private ToolStripMenuItem menuInventury;
         private ToolStripMenuItem menuSortiment;
+        private ToolStripMenuItem menuSkupiny;
         private ToolStripMenuItem menuSklady;
         private ToolStripMenuItem menuPrijemky;
         private ToolStripMenuItem menuPokladna;
@@ -193,6 +194,11 @@ namespace GastroSystem
             otevrit(new SortimentDialog(connString));
         }
 
+        private void menuSkupiny_Click(object sender, EventArgs e)
+        {
+            otevrit(new SkupinyDialog(connString));
+        }
+
         private void menuSklady_Click(object sender, EventArgs e)
         {
             otevrit(new SkladDialog(connString));
@@ -308,6 +314,7 @@ namespace GastroSystem
             menuAdresar = polozka("Adresář", menuAdresar_Click);
             menuInventury = polozka("Inventury", menuInventury_Click);
             menuSortiment = polozka("Sortiment", menuSortiment_Click);
+            menuSkupiny = polozka("Skupiny", menuSkupiny_Click);
             menuSklady = polozka("Sklady", menuSklady_Click);
             menuPrijemky = polozka("Příjemky", menuPrijemky_Click);
             menuPokladna = polozka("Pokladna", null);
@@ -324,7 +331,7 @@ namespace GastroSystem
             dataGridViewUcty = new DataGridView();
             ((System.ComponentModel.ISupportInitialize)(dataGridViewUcty)).BeginInit();
             SuspendLayout();
-            menuEvidence.DropDownItems.AddRange(new ToolStripItem[] { menuAdresar, menuSortiment, menuSklady, menuPrijemky, menuInventury });
+            menuEvidence.DropDownItems.AddRange(new ToolStripItem[] { menuAdresar, menuSortiment, menuSkupiny, menuSklady, menuPrijemky, menuInventury });
             menuPokladna.DropDownItems.AddRange(new ToolStripItem[] { menuNovyUcet, menuPrehledProdeje });
             menuUzivatel.DropDownItems.AddRange(new ToolStripItem[] { menuPrihlasitDalsiho, menuPrepnout, menuZmenitHeslo, menuUpravitUzivatele, menuOdhlasit });
             menuStrip.Items.AddRange(new ToolStripItem[] { menuEvidence, menuPokladna, menuUzivatel });
