@@ -26,6 +26,8 @@ namespace GastroSystem
         private ToolStripMenuItem menuSklady;
         private ToolStripMenuItem menuPrijemky;
         private ToolStripMenuItem menuPokladna;
+        private ToolStripMenuItem menuTouchscreen;
+        private ToolStripMenuItem menuUzaverky;
         private ToolStripMenuItem menuPrehledProdeje;
         private ToolStripMenuItem menuNovyUcet;
         private ToolStripMenuItem menuUzivatel;
@@ -214,6 +216,16 @@ namespace GastroSystem
             otevrit(new InventuraDialog(connString));
         }
 
+        private void menuTouchscreen_Click(object sender, EventArgs e)
+        {
+            otevrit(new TouchScreenDialog(connString));
+        }
+
+        private void menuUzaverky_Click(object sender, EventArgs e)
+        {
+            otevrit(new UzaverkyDialog(connString, mena));
+        }
+
         private void menuPrehledProdeje_Click(object sender, EventArgs e)
         {
             otevrit(new PrehledProdejeDialog(connString, mena));
@@ -318,6 +330,8 @@ namespace GastroSystem
             menuSklady = polozka("Sklady", menuSklady_Click);
             menuPrijemky = polozka("Příjemky", menuPrijemky_Click);
             menuPokladna = polozka("Pokladna", null);
+            menuTouchscreen = polozka("Touchscreen", menuTouchscreen_Click);
+            menuUzaverky = polozka("Uzávěrky", menuUzaverky_Click);
             menuPrehledProdeje = polozka("Přehled prodeje", menuPrehledProdeje_Click);
             menuNovyUcet = polozka("Nový účet", menuNovyUcet_Click);
             menuUzivatel = polozka("Uživatel", null);
@@ -332,7 +346,7 @@ namespace GastroSystem
             ((System.ComponentModel.ISupportInitialize)(dataGridViewUcty)).BeginInit();
             SuspendLayout();
             menuEvidence.DropDownItems.AddRange(new ToolStripItem[] { menuAdresar, menuSortiment, menuSkupiny, menuSklady, menuPrijemky, menuInventury });
-            menuPokladna.DropDownItems.AddRange(new ToolStripItem[] { menuNovyUcet, menuPrehledProdeje });
+            menuPokladna.DropDownItems.AddRange(new ToolStripItem[] { menuNovyUcet, menuTouchscreen, menuUzaverky, menuPrehledProdeje });
             menuUzivatel.DropDownItems.AddRange(new ToolStripItem[] { menuPrihlasitDalsiho, menuPrepnout, menuZmenitHeslo, menuUpravitUzivatele, menuOdhlasit });
             menuStrip.Items.AddRange(new ToolStripItem[] { menuEvidence, menuPokladna, menuUzivatel });
             menuStrip.Name = "menuStrip";

@@ -184,7 +184,9 @@ namespace GastroSystem.Tests
         {
             grid.CurrentCell = grid.Rows[radek].Cells[sloupec];
             grid.BeginEdit(true);
-            if (grid.EditingControl is ComboBox) ((ComboBox)grid.EditingControl).SelectedItem = hodnota;
+            if (grid.CurrentCell is DataGridViewCheckBoxCell)
+                ((IDataGridViewEditingCell)grid.CurrentCell).EditingCellFormattedValue = hodnota == "True";
+            else if (grid.EditingControl is ComboBox) ((ComboBox)grid.EditingControl).SelectedItem = hodnota;
             else grid.EditingControl.Text = hodnota;
             grid.EndEdit();
         }
