@@ -17,10 +17,10 @@ pg_ctlcluster "$verze" main status >/dev/null 2>&1 || pg_ctlcluster "$verze" mai
 psql_postgres() { runuser -u postgres -- psql -v ON_ERROR_STOP=1 -qtAc "$1"; }
 [ "$(psql_postgres "SELECT 1 FROM pg_roles WHERE rolname = 'gastro'")" = 1 ] \
   || psql_postgres "CREATE ROLE gastro LOGIN CREATEDB PASSWORD 'gastro'"
-lpstat -r >/dev/null 2>&1 || { cupsd; sleep 1; }
+lpstat -r 2>/dev/null | grep -q "scheduler is running" || { cupsd; sleep 1; }
 lpstat -p PDF >/dev/null 2>&1 || { lpadmin -p PDF -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd -E 2>/dev/null; lpadmin -d PDF; }
 export PGPASSWORD=gastro MONO_IOMAP=all
 if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:77
-  [ -e /tmp/.X11-unix/X77 ] || { Xvfb :77 -screen 0 1280x1024x24 >/dev/null 2>&1 & sleep 2; }
+  pgrep -f "Xvfb :77" >/dev/null || { Xvfb :77 -screen 0 1280x1024x24 >/dev/null 2>&1 & sleep 2; }
 fi
