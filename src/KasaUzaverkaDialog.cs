@@ -54,15 +54,15 @@ namespace GastroSystem
             tabulka.ColumnCount = 2;
             tabulka.Location = new Point(12, 12);
             tabulka.Name = "tabulka";
-            tabulka.Size = new Size(400, 260);
+            tabulka.Size = new Size(480, 260);
             buttonZavrit.DialogResult = DialogResult.Cancel;
-            buttonZavrit.Location = new Point(320, 282);
+            buttonZavrit.Location = new Point(400, 282);
             buttonZavrit.Name = "buttonZavrit";
             buttonZavrit.Size = new Size(92, 30);
             buttonZavrit.Text = "Zavřít";
             AcceptButton = buttonZavrit;
             CancelButton = buttonZavrit;
-            ClientSize = new Size(424, 324);
+            ClientSize = new Size(504, 324);
             Controls.Add(tabulka);
             Controls.Add(buttonZavrit);
             FormBorderStyle = FormBorderStyle.FixedDialog;
