@@ -48,7 +48,9 @@ namespace GastroSystem
             this.keCteni = keCteniP;
             tabulka1 = new DataTable();
             tabulka2 = new DataTable();
-            bindingSource = new BindingSource();
+            // Typed from the start: a grid bound while the source has no list shows no values once
+            // the first item arrives (Mono).
+            bindingSource = new BindingSource { DataSource = typeof(PrijemkaPolozka) };
             polozky = new List<PrijemkaPolozka>();
             polozkySkladOdkud = new List<SkladPolozky>();
             polozkySkladKam = new List<SkladPolozky>();

@@ -25,7 +25,9 @@ namespace GastroSystem.Tests
             };
         }
 
-        static Action<Form> Prijemka(string odkud, string kam, int polozek, bool potvrdit = true)
+        readonly System.Collections.Generic.List<string> zobrazeno = new System.Collections.Generic.List<string>();
+
+        Action<Form> Prijemka(string odkud, string kam, int polozek, bool potvrdit = true)
         {
             return f =>
             {
@@ -33,6 +35,8 @@ namespace GastroSystem.Tests
                 Ui.Pole<ComboBox>(f, "comboBoxKam").SelectedItem = kam;
                 for (int i = 0; i < polozek; i++)
                     Ui.Klik(f, "buttonPridatPolozku");
+                foreach (DataGridViewRow r in Ui.Pole<DataGridView>(f, "dataGridView1").Rows)
+                    zobrazeno.Add(r.Cells[1].Value + " " + r.Cells[3].Value + " " + r.Cells[4].Value);
                 Ui.Klik(f, potvrdit ? "buttonUlozit" : "buttonStorno");
             };
         }
@@ -50,6 +54,7 @@ namespace GastroSystem.Tests
                 Prijemka("Dodavatel", "Hlavní", 2), Polozka(0, "5", "kg"), Polozka(1, "2", "l"), Ui.Ano, Ui.Ok,
                 Prijemka("Hlavní", "Kuchyně", 1), Polozka(0, "500", "g"), Ui.Ano, Ui.Ok);
             Assert.Equal("Informace: Příjemka byla úspěšně vykonána.", ui.Zpravy[3]);
+            Assert.Equal(new[] { "Mouka 5 kg", "Mléko 2 l", "Mouka 500 g" }, zobrazeno);
             Assert.Equal("1 1 4.5 kg|1 2 2 l|2 1 500 g", Sklad());
         }
 
