@@ -159,9 +159,20 @@ namespace GastroSystem.Tests
         public static Ui Hlavni(Action<Form> akce, params Action<Form>[] odpovedi)
         {
             var okno = new HlavniOkno(Databaze.ConnStr, "Kč", 1);
-            var vse = new List<Action<Form>> { Prihlasit("admin", "admin"), f => { akce(f); if (f.Visible) f.Close(); } };
-            vse.AddRange(odpovedi);
-            return Spust(() => okno.ShowDialog(), vse.ToArray());
+            return Spust(() => okno.ShowDialog(), Pred(Prihlasit("admin", "admin"), Pred(f => { akce(f); if (f.Visible) f.Close(); }, odpovedi)));
+        }
+
+        /// <summary>
+        /// Opens the dialog of a menu item of the signed-in main window, runs akce on it and closes it.
+        /// </summary>
+        public static Ui Dialog(string menu, Action<Form> akce, params Action<Form>[] odpovedi)
+        {
+            return Hlavni(f => Klik(f, menu), Pred(f => { akce(f); f.Close(); }, odpovedi));
+        }
+
+        static Action<Form>[] Pred(Action<Form> prvni, Action<Form>[] dalsi)
+        {
+            return new[] { prvni }.Concat(dalsi).ToArray();
         }
 
         public static T Pole<T>(object o, string nazev)

@@ -15,9 +15,7 @@ namespace GastroSystem.Tests
 
         static Ui Skupiny(Action<Form> akce, params Action<Form>[] odpovedi)
         {
-            var vse = new System.Collections.Generic.List<Action<Form>> { f => { akce(f); f.Close(); } };
-            vse.AddRange(odpovedi);
-            return Ui.Hlavni(f => Ui.Klik(f, "menuSkupiny"), vse.ToArray());
+            return Ui.Dialog("menuSkupiny", akce, odpovedi);
         }
 
         static void Vyber(Form f, string skupina, int radek = -1)

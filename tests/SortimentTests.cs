@@ -15,16 +15,13 @@ namespace GastroSystem.Tests
 
         static Ui Sortiment(Action<Form> akce, params Action<Form>[] odpovedi)
         {
-            var vse = new System.Collections.Generic.List<Action<Form>> { f =>
+            return Ui.Dialog("menuSortiment", f =>
             {
                 var grid = Ui.Pole<DataGridView>(f, "dataGridView1");
                 grid.ClearSelection();
                 grid.Rows[0].Selected = true;
                 akce(f);
-                f.Close();
-            } };
-            vse.AddRange(odpovedi);
-            return Ui.Hlavni(f => Ui.Klik(f, "menuSortiment"), vse.ToArray());
+            }, odpovedi);
         }
 
         /// <summary>Selects the first row again, as the grid is bound anew after each action.</summary>
