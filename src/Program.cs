@@ -14,6 +14,7 @@ namespace GastroSystem
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            MrizkaMono.Pridat();
 
             string connStr = ConfigurationManager.ConnectionStrings["GastroSystem"].ConnectionString;
             string mena = ConfigurationManager.AppSettings["Mena"];

@@ -49,6 +49,7 @@ namespace GastroSystem
             nacistDataDB(true,true);
 
             dataGridView1.DataSource = bindingSource;
+            MrizkaMono.NoveRadky(dataGridView1);
             // Must be set before selectSortiment, which reads SelectedIndex and SelectedItem.
             comboBoxTyp.SelectedIndex = 0;
             selectSortiment(true);
@@ -178,8 +179,12 @@ namespace GastroSystem
             // discards them.
             vybranySortiment = zzz;
             // The old position may lie past the end of the new list, which the grid cannot move from.
+            // An empty new list makes Mono's grid move into the empty row and throw, so that row
+            // is left out while the list is bound.
             bindingSource.Position = 0;
+            dataGridView1.AllowUserToAddRows = false;
             bindingSource.DataSource = vybranySortiment;
+            dataGridView1.AllowUserToAddRows = true;
         }
         private void smazSortiment()
         {

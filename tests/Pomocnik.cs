@@ -76,6 +76,12 @@ namespace GastroSystem.Tests
         private Form posledni;
         private DateTime konec;
 
+        /// <summary>The program adds this filter at its start.</summary>
+        static Ui()
+        {
+            MrizkaMono.Pridat();
+        }
+
         private Ui(Action<Form>[] odpovedi)
         {
             this.odpovedi = new Queue<Action<Form>>(odpovedi);
@@ -200,6 +206,21 @@ namespace GastroSystem.Tests
             else if (grid.EditingControl is ComboBox) ((ComboBox)grid.EditingControl).SelectedItem = hodnota;
             else grid.EditingControl.Text = hodnota;
             grid.EndEdit();
+        }
+
+        /// <summary>
+        /// Selects the row and presses Delete on the grid, as the user does: the key goes through
+        /// the message loop (Mono's XplatUI; SendKeys needs an active window, which Xvfb alone lacks).
+        /// </summary>
+        public static void Smaz(DataGridView grid, int radek)
+        {
+            grid.ClearSelection();
+            grid.Rows[radek].Selected = true;
+            Type xplatUI = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+            Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+            xplatUI.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+                .Invoke(null, new object[] { grid.Handle, Enum.ToObject(msg, 0x0100), (IntPtr)(int)Keys.Delete, IntPtr.Zero });
+            Application.DoEvents();
         }
 
         public static void Klik(object form, string tlacitko)

@@ -107,9 +107,7 @@ namespace GastroSystem.Tests
                     grid.Rows[0].Selected = true;
                     Ui.Klik(f, "buttonPolozky");
                     Ui.Klik(f, "buttonVytvorit");
-                    grid.ClearSelection();
-                    grid.Rows[2].Selected = true;
-                    Ui.Vyvolej(f, "dataGridView1_UserDeletingRow", grid, new DataGridViewRowCancelEventArgs(grid.Rows[2]));
+                    Ui.Smaz(grid, 2);
                     f.Close();
                 },
                 f =>

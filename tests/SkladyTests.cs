@@ -40,7 +40,7 @@ namespace GastroSystem.Tests
                     grid.ClearSelection();
                     grid.Rows[0].Selected = true;
                     Ui.Klik(f, "buttonPolozky");
-                    Ui.Vyvolej(f, "dataGridView1_UserDeletingRow", grid, new DataGridViewRowCancelEventArgs(grid.Rows[0]));
+                    Ui.Smaz(grid, 0);
                     f.Close();
                 },
                 Sklad("", "Kuchyně"), Ui.Ok,

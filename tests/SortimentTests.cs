@@ -45,36 +45,38 @@ namespace GastroSystem.Tests
                 "INSERT INTO Receptura_polozka (mnozstvi_a, jednotka, id_sortiment, id_receptura) VALUES (1, 'kg', 1, 1);" +
                 "INSERT INTO Prijemka_polozka (mnozstvi, jednotka, id_prijemka, id_sortiment) VALUES (1, 'kg', 1, 1);" +
                 "INSERT INTO Touch_polozka (barva, cislo, id_touch, id_sortiment) VALUES (1, 1, 1, 1);");
-            int filtrovano = 0;
+            int filtrovano = 0, prazdny = -1;
             bool cenik1 = false;
             var ui = Sortiment(f =>
                 {
                     var grid = Ui.Pole<DataGridView>(f, "dataGridView1");
                     cenik1 = (bool)grid.Rows[0].Cells["cenik1Column"].Value;
-                    // Entering the new row puts a blank bound row above it and leaves an unbound one
-                    // below (Mono); the user types into the bound one, the other stays without a name.
-                    grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[2];
-                    int novy = grid.NewRowIndex - 1;
-                    Ui.Uprav(grid, novy, 1, "Nápoj");
-                    Ui.Uprav(grid, novy, 2, "Pivo");
+                    // Entering the empty last row adds a row above it; the second gets no name.
+                    grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[1];
+                    Ui.Uprav(grid, grid.NewRowIndex - 1, 1, "Nápoj");
+                    Ui.Uprav(grid, grid.NewRowIndex - 1, 2, "Pivo");
+                    grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[1];
+                    Ui.Uprav(grid, grid.NewRowIndex - 1, 1, "Jídlo");
                     Ui.Klik(f, "buttonUlozit");
                     Ui.Uprav(grid, 1, 2, "Pivo 12");
                     var typ = Ui.Pole<ComboBox>(f, "comboBoxTyp");
                     typ.SelectedItem = "Nápoj";
                     Ui.Vyvolej(f, "comboBoxTyp_SelectionChangeCommitted", typ, EventArgs.Empty);
                     filtrovano = grid.Rows.Count - 1;
+                    typ.SelectedItem = "Ostatní";
+                    Ui.Vyvolej(f, "comboBoxTyp_SelectionChangeCommitted", typ, EventArgs.Empty);
+                    prazdny = grid.Rows.Count - 1;
                     typ.SelectedIndex = 0;
                     Ui.Vyvolej(f, "comboBoxTyp_SelectionChangeCommitted", typ, EventArgs.Empty);
-                    grid.ClearSelection();
-                    grid.Rows[0].Selected = true;
-                    Ui.Vyvolej(f, "dataGridView1_UserDeletingRow", grid, new DataGridViewRowCancelEventArgs(grid.Rows[0]));
+                    Ui.Smaz(grid, 0);
                 },
-                Ui.Ano, Ui.Ok, Ui.Ok, Ui.Ano);
+                Ui.Ano, Ui.Ok, Ui.Ano);
             Assert.Equal("Dotaz: Opravdu chcete uložit provedené změny?", ui.Zpravy[0]);
             Assert.Contains("Informace: Sloupec \"Název\" je povinný a musí být vyplněn. Řádky bez názvu nebudou uloženy.", ui.Zpravy);
             Assert.Equal("Dotaz: Chcete uložit provedenou změnu ve vybrané buňce?", ui.Zpravy[ui.Zpravy.Count - 1]);
             Assert.True(cenik1);
             Assert.Equal(1, filtrovano);
+            Assert.Equal(0, prazdny);
             Assert.Equal("2 Nápoj Pivo 12", Databaze.Hodnoty("SELECT id || ' ' || typ || ' ' || nazev FROM Sortiment"));
             Assert.Equal("0", Databaze.Hodnoty("SELECT (SELECT count(*) FROM Cenik) + (SELECT count(*) FROM Sklad_polozka) + (SELECT count(*) FROM Inventura_polozka)" +
                 " + (SELECT count(*) FROM Receptura_polozka) + (SELECT count(*) FROM Prijemka_polozka) + count(*) FROM Touch_polozka"));
@@ -115,8 +117,7 @@ namespace GastroSystem.Tests
                     var grid = Ui.Pole<DataGridView>(f, "dataGridView1");
                     Ui.Uprav(grid, 0, 1, "40");
                     poUprave = Databaze.Hodnoty("SELECT cena::int || ' ' || cena_b::int || ' ' || dph || ' ' || mnozstvi_a || ' ' || mnozstvi_b || ' ' || jednotka || ' ' || bon || ' ' || typ FROM Cenik");
-                    grid.Rows[0].Selected = true;
-                    Ui.Vyvolej(f, "dataGridView1_UserDeletingRow", grid, new DataGridViewRowCancelEventArgs(grid.Rows[0]));
+                    Ui.Smaz(grid, 0);
                     f.Close();
                 },
                 Ui.Ano);
