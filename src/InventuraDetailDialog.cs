@@ -40,6 +40,7 @@ namespace GastroSystem
         public InventuraDetailDialog(List<InventuraPolozka> polozkyInv, string nazevSkladuP, DateTime datumP)
         {
             InitializeComponent();
+            MrizkaMono.Tisk(printDocument1);
             polozky = polozkyInv;
             nazevSkladu = nazevSkladuP;
             datum = datumP;

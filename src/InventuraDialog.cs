@@ -77,7 +77,8 @@ namespace GastroSystem
             }
             dataGV.AutoGenerateColumns = false;
             // The grid only picks up changes in a plain List when it is rebound, so it is reset to
-            // null first.
+            // null first. Mono would keep the list's old position, which may lie past its end now.
+            ((CurrencyManager)dataGV.BindingContext[inventuryFiltr]).Refresh();
             dataGV.DataSource = null;
             dataGV.DataSource = inventuryFiltr;
         }

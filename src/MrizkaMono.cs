@@ -1,12 +1,14 @@
 using System;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.Reflection;
 using System.Windows.Forms;
 
 namespace GastroSystem
 {
     /// <summary>
-    /// Makes Mono's DataGridView handle deleted and new rows the way the dialogs expect from .NET.
-    /// Under .NET nothing is added.
+    /// Makes Mono's DataGridView handle deleted and new rows, and Mono's prints their size, the way
+    /// the dialogs expect from .NET. Under .NET nothing is added.
     /// </summary>
     public class MrizkaMono : IMessageFilter
     {
@@ -101,6 +103,29 @@ namespace GastroSystem
             };
             grid.RowLeave += (s, e) => zahodit(false);
             grid.Leave += (s, e) => zahodit(true);
+        }
+
+        /// <summary>
+        /// Mono's printer Graphics takes one unit as a point, not as 1/100 inch as under .NET, so a
+        /// print comes out 100/72 times too large and runs off the page. Under Mono the document
+        /// prints through a controller that scales each page back; a controller set later wins.
+        /// </summary>
+        public static void Tisk(PrintDocument dokument)
+        {
+            if (mono)
+                dokument.PrintController = new TiskMono();
+        }
+
+        private class TiskMono : StandardPrintController
+        {
+            public override Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
+            {
+                Graphics g = base.OnStartPage(document, e);
+                // Mono keeps one Graphics for every page, so the scale of the last page is undone.
+                g.ResetTransform();
+                g.ScaleTransform(0.72f, 0.72f);
+                return g;
+            }
         }
     }
 }

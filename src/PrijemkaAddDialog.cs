@@ -38,6 +38,7 @@ namespace GastroSystem
             int id_prijemka, string odkudP, string kamP, bool keCteniP)
         {
             InitializeComponent();
+            MrizkaMono.Tisk(printDocument1);
             //premenne
             this.connString = connStr;
             this.sortiment = sortim;

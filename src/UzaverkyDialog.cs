@@ -354,7 +354,9 @@ namespace GastroSystem
 
 
 			// The same list instance is assigned every time, so the source is cleared first to
-			// force the grid to rebind.
+			// force the grid to rebind. Mono would keep the list's old position, which may lie past
+			// its end now.
+			((CurrencyManager)dataGV.BindingContext[uzaverkyFiltr]).Refresh();
 			dataGV.DataSource = null;
 			dataGV.AutoGenerateColumns = false;
 			dataGV.DataSource = uzaverkyFiltr;

@@ -12,8 +12,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         public List<ChartArea> ChartAreas { get; } = new List<ChartArea>();
         public List<Legend> Legends { get; } = new List<Legend>();
-        public SeriesCollection Series { get; } = new SeriesCollection();
+        public SeriesCollection Series { get; }
         public List<Title> Titles { get; } = new List<Title>();
+
+        public Chart() { Series = new SeriesCollection { Chart = this }; }
 
         public void BeginInit() { }
 
@@ -61,7 +63,15 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class SeriesCollection : List<Series>
     {
+        internal Chart Chart;
+
         public Series this[string name] { get { return Find(s => s.Name == name); } }
+
+        public new void Add(Series series)
+        {
+            series.Points.Chart = Chart;
+            base.Add(series);
+        }
     }
 
     public class ChartArea
@@ -106,9 +116,19 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class DataPointCollection : List<DataPoint>
     {
+        // The chart repaints when the points change, as the real control does.
+        internal Chart Chart;
+
         public void AddXY(object xValue, params object[] yValues)
         {
             Add(new DataPoint { XValue = xValue, Y = Convert.ToDouble(yValues[0]) });
+            Chart?.Invalidate();
+        }
+
+        public new void Clear()
+        {
+            base.Clear();
+            Chart?.Invalidate();
         }
     }
 

@@ -29,7 +29,13 @@ namespace GastroSystem.Tests
                     Ui.Klik(f, "buttonCreate");
                     sklad.SelectedItem = "Hlavní";
                     Ui.Klik(f, "buttonCreate");
+                    sklad.SelectedItem = "Bar";
+                    Ui.Klik(f, "buttonCreate");
+                    sklad.SelectedItem = "Vše";
                     var grid = Ui.Pole<DataGridView>(f, "dataGV");
+                    // The current cell on the last row, which the filtered list no longer has.
+                    grid.CurrentCell = grid.Rows[1].Cells[0];
+                    sklad.SelectedItem = "Hlavní";
                     radku = grid.Rows.Count;
                     grid.Rows[0].Selected = true;
                     Ui.Klik(f, "buttonDetail");
@@ -53,7 +59,7 @@ namespace GastroSystem.Tests
             Assert.Equal(1, radku);
             Assert.Equal(new[] { "Mouka 5 kg", "Pivo 20 l" }, nazvy);
             Assert.Equal(1, stran);
-            Assert.Equal("0 0", Databaze.Hodnoty("SELECT (SELECT count(*) FROM Inventura) || ' ' || count(*) FROM Inventura_polozka"));
+            Assert.Equal("1 1", Databaze.Hodnoty("SELECT (SELECT count(*) FROM Inventura) || ' ' || count(*) FROM Inventura_polozka"));
         }
 
         [Fact]

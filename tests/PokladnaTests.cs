@@ -95,9 +95,15 @@ namespace GastroSystem.Tests
                         Ui.Pole<RadioButton>(f, filtr).PerformClick();
                         radky += grid.Rows.Count;
                     }
+                    // Each filter below is changed with the current cell on the last row.
+                    grid.CurrentCell = grid.Rows[3].Cells[0];
+                    Ui.Pole<RadioButton>(f, "radioButton10Dni").PerformClick();
+                    radky += grid.Rows.Count;
+                    Ui.Pole<RadioButton>(f, "radioButtonVse").PerformClick();
+                    grid.CurrentCell = grid.Rows[3].Cells[0];
                     Ui.Pole<ComboBox>(f, "comboBoxKasa").SelectedItem = "Kasa 2";
                     radky += grid.Rows.Count;
-                    grid.Rows[0].Selected = true;
+                    grid.CurrentCell = grid.Rows[1].Cells[0];
                     Ui.Klik(f, "buttonDetail");
                     Ui.Klik(f, "buttonSmazat");
                     radky += grid.Rows.Count;
@@ -110,7 +116,7 @@ namespace GastroSystem.Tests
                 },
                 Ui.Ok);
             Assert.Equal(new[] { "Informace: Uzávěrka byla smazána." }, ui.Zpravy);
-            Assert.Equal("123421", radky);
+            Assert.Equal("1234121", radky);
             Func<decimal, string> kc = x => string.Format("{0:N2} Kč", x);
             Assert.Equal(new[] { kc(1234.5m), kc(1000), kc(234.5m), kc(900), kc(200) + " (3)", kc(80), kc(30) + " (1)", kc(20), kc(4.5m) + " (2)" },
                 detail.FindAll(x => x.Contains("Kč")));
