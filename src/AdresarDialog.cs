@@ -110,6 +110,8 @@ namespace GastroSystem
         private void dataGridViewKontakty_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
             buttonVymazat.PerformClick();
+            // The grid has been reloaded without the deleted rows, so it must not remove one itself.
+            e.Cancel = true;
         }
 
         /// <summary>
@@ -125,11 +127,12 @@ namespace GastroSystem
 
                 foreach (DataGridViewRow dataGridViewRow in dataGridViewKontakty.SelectedRows)       //Pro každý označený řádek se přidá list hodnota nového řádku
                 {
+                    // The empty new row at the bottom has no id and is passed over.
+                    if (dataGridViewRow.Index >= tabulka.Rows.Count)
+                        continue;
                     // Column 0 is the id. The unboxing cast works only when the database returns
                     // it as a 32-bit int.
                     zdroj.Add((int)dataGridViewRow.Cells[0].Value);
-                    if (dataGridViewRow.Index >= tabulka.Rows.Count)
-                        return;
                 }
 
                 try

@@ -93,9 +93,8 @@ namespace GastroSystem
                 yPosCounter++;
 
                 yPos = topMargin + (yPosCounter * mainFont.GetHeight(e.Graphics));
-                // The inventory ID comes from the first item, so printing with the header needs a
-                // non-empty list.
-                text = string.Format("{0, -15}{1,15}", "ID Inventury: ", polozky[0].ID_Inventura);
+                // The inventory ID comes from the first item; an empty list prints none.
+                text = string.Format("{0, -15}{1,15}", "ID Inventury: ", polozky.Count > 0 ? polozky[0].ID_Inventura.ToString() : "");
                 e.Graphics.DrawString(text, mainFont, Brushes.Black, leftMargin, yPos, new StringFormat());
                 yPosCounter++;
 
@@ -140,10 +139,10 @@ namespace GastroSystem
                 e.Graphics.DrawString(text, mainFont, Brushes.Black, leftMargin, yPos, new StringFormat());
                 yPosCounter++;
 
-                // The page is full once the line count passes linesPerPage. For example, a margin
+                // The page is full once the next row would pass linesPerPage. For example, a margin
                 // height of 900 with a 15-unit line gives 60 lines, so 4 header lines and 2 title
                 // lines leave room for 27 items. Another page is requested only if items remain.
-                if (yPosCounter > linesPerPage && indexPolozky < polozky.Count)
+                if (yPosCounter + 1 > linesPerPage && indexPolozky < polozky.Count)
                 {
                     // There are at most 10 extra pages, so 11 in total. After that the job ends
                     // and any remaining items are not printed.
@@ -167,6 +166,7 @@ namespace GastroSystem
                 indexPolozky = 0;
                 pocetStran = 0;
             }
+            mainFont.Dispose();
         }
 
         /// <summary>

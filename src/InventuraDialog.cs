@@ -100,25 +100,23 @@ namespace GastroSystem
                 using (SqlConnection conn = new SqlConnection(connString))
                 {
                     conn.Open();
-                    using (SqlCommand cmd = new SqlCommand("INSERT INTO Inventura (datum, id_skladu) VALUES (@datum, @id_skladu)", conn))
+                    // SCOPE_IDENTITY in the same batch gives the id of this insert, not one made by
+                    // another session meanwhile.
+                    SQLCommandStr = "INSERT INTO Inventura (datum, id_skladu) VALUES (@datum, @id_skladu);\r\nSELECT SCOPE_IDENTITY()";
+                    using (SqlCommand cmd = new SqlCommand(SQLCommandStr, conn))
                     {
                         cmd.CommandType = CommandType.Text;
                         cmd.Parameters.AddWithValue("@datum", DateTime.Now);
                         cmd.Parameters.AddWithValue("@id_skladu", idcko);
-                        cmd.ExecuteNonQuery();
-                    }
-                    // IDENT_CURRENT gives the last identity value generated for the table in any
-                    // session or scope, not just for the insert above.
-                    SQLCommandStr = "SELECT IDENT_CURRENT('Inventura')";
-                    SqlCommand cmd2 = new SqlCommand(SQLCommandStr, conn);
-                    SqlDataReader rdr2 = cmd2.ExecuteReader();
-                    while (rdr2.Read())
-                    {
-                        idNew = rdr2[0].ToString();
+                        SqlDataReader rdr2 = cmd.ExecuteReader();
+                        while (rdr2.Read())
+                        {
+                            idNew = rdr2[0].ToString();
 
-                        getSuccess = true;
+                            getSuccess = true;
+                        }
+                        rdr2.Close();
                     }
-                    rdr2.Close();
 
                     idNewInt = int.Parse(idNew);
                     // Callers treat -1 as failure, both when no row comes back and when an
@@ -308,12 +306,14 @@ namespace GastroSystem
                         // This relies on the column order of Sklad_polozka, with the product id at
                         // index 4.
                         item = new SkladPolozky((int)item2[0], (double)item2[1], item2[2].ToString(), (int)item2[3], (int)item2[4]);
-                        // Every product id in the storeroom must exist in the list loaded by
-                        // nacistSortiment. Otherwise index -1 throws, the catch reports it, and
-                        // the rows after it are skipped.
+                        // A product id missing from the list loaded by nacistSortiment leaves the
+                        // names empty, so the row is still kept.
                         idx = sortiment.FindIndex(x => x.ID == (int)item2[4]);
-                        item.TypSortimentu = sortiment[idx].Typ;
-                        item.NazevSortimentu = sortiment[idx].Nazev;
+                        if (idx >= 0)
+                        {
+                            item.TypSortimentu = sortiment[idx].Typ;
+                            item.NazevSortimentu = sortiment[idx].Nazev;
+                        }
 
                         polozkySkladu.Add(item);
                     }
@@ -347,11 +347,14 @@ namespace GastroSystem
                     foreach (DataRow item2 in tabulka1b.Rows)
                     {
                         item = new InventuraPolozka((int)item2[0], (double)item2[1], item2[2].ToString(), (int)item2[3], (int)item2[4], "", "");
-                        // The same lookup rule applies here: a product missing from the list stops
-                        // the loading at that row.
+                        // The same lookup rule applies here: a product missing from the list
+                        // leaves the names empty.
                         idx = sortiment.FindIndex(x => x.ID == (int)item2[4]);
-                        item.TypSortimentu = sortiment[idx].Typ;
-                        item.NazevSortimentu = sortiment[idx].Nazev;
+                        if (idx >= 0)
+                        {
+                            item.TypSortimentu = sortiment[idx].Typ;
+                            item.NazevSortimentu = sortiment[idx].Nazev;
+                        }
 
                         polozkyInventura.Add(item);
                     }

@@ -20,7 +20,8 @@ namespace GastroSystem
 
         /// <summary>
         /// Mono's grid removes the selected rows on Delete without raising UserDeletingRow, in which
-        /// the dialogs delete those rows from the database. The filter raises it first for each row.
+        /// the dialogs delete those rows from the database. The filter raises it first for each row;
+        /// when a handler cancels, the key goes no further and the grid keeps its rows.
         /// </summary>
         public static void Pridat()
         {
@@ -37,12 +38,15 @@ namespace GastroSystem
             if (grid == null || !grid.AllowUserToDeleteRows || grid.IsCurrentCellInEditMode)
                 return false;
 
+            bool zruseno = false;
             foreach (DataGridViewRow radek in grid.SelectedRows)
             {
+                DataGridViewRowCancelEventArgs udalost = new DataGridViewRowCancelEventArgs(radek);
                 if (!radek.IsNewRow)
-                    onUserDeletingRow.Invoke(grid, new object[] { new DataGridViewRowCancelEventArgs(radek) });
+                    onUserDeletingRow.Invoke(grid, new object[] { udalost });
+                zruseno |= udalost.Cancel;
             }
-            return false;
+            return zruseno;
         }
 
         /// <summary>

@@ -85,6 +85,9 @@ namespace GastroSystem
             // Dvojice uzaverek
             Uzaverka tmpUzaverka, tmpUzaverka2;
 
+            // Without a branch in the combo there is nothing to select by.
+            if (comboBoxKasa.SelectedItem == null) return;
+
             // Natazeni dat z db
             if (!nacistUzaverky()) return;
 

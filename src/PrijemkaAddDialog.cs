@@ -32,6 +32,8 @@ namespace GastroSystem
         bool ulozeno = false;
         bool keCteni;
         int pocetStran = 0;
+        // Index of the next item to print; each page goes on from there.
+        int indexPolozky = 0;
         bool popisek = false;
 
         public PrijemkaAddDialog(string connStr, List<Sortiment> sortim, List<Sklad> sklad,
@@ -79,8 +81,7 @@ namespace GastroSystem
         /// <summary>
         /// Loads the receipt's items into polozky. Columns are read by position from SELECT *, with
         /// index 4 as the sortiment ID, so the table's column order must match. A sortiment ID
-        /// missing from the list makes the index -1 and throws. The error is reported, and polozky
-        /// keeps the rows read so far.
+        /// missing from the list leaves the item's name and type empty.
         /// </summary>
         private void nacistPolozkyDB()
         {
@@ -101,8 +102,11 @@ namespace GastroSystem
                     {
                         pom = new PrijemkaPolozka((int)item[0], (double)item[1], item[2].ToString(), (int)item[3], (int)item[4]);
                         int index = sortiment.FindIndex(x => x.ID == (int)item[4]);
-                        pom.NazevSortim = sortiment[index].Nazev;
-                        pom.TypSortim = sortiment[index].Typ;
+                        if (index >= 0)
+                        {
+                            pom.NazevSortim = sortiment[index].Nazev;
+                            pom.TypSortim = sortiment[index].Typ;
+                        }
                         polozky.Add(pom);
                     }
                     Adapter.Dispose();
@@ -251,8 +255,8 @@ namespace GastroSystem
         }
         /// <summary>
         /// Creates the header row when the first item is added, so the item dialog has an
-        /// id_prijemka to attach to. id_odkud is stored as -1 as a marker for the SELECT that
-        /// follows. updatePrijemka later overwrites it with the real source code.
+        /// id_prijemka to attach to. id_odkud is stored as -1 until updatePrijemka overwrites it
+        /// with the real source code.
         /// </summary>
         private bool inicPrijemka() //kdyz se prida prvni polozka
         {
@@ -261,8 +265,10 @@ namespace GastroSystem
                 using (SqlConnection conn = new SqlConnection(connString))
                 {
                     conn.Open();
+                    // SCOPE_IDENTITY in the same batch gives the id of this insert, not that of
+                    // another receipt started meanwhile.
                     using (SqlCommand com = new SqlCommand("INSERT INTO Prijemka (odkud, kam, datum, info, id_odkud) VALUES\r\n" +
-                        "(@odkud, @kam, @datum, @info, '-1')", conn))
+                        "(@odkud, @kam, @datum, @info, '-1');\r\nSELECT CAST(SCOPE_IDENTITY() AS int)", conn))
                     {
 
                         com.CommandType = CommandType.Text;
@@ -270,24 +276,13 @@ namespace GastroSystem
                         com.Parameters.AddWithValue("@kam", comboBoxKam.SelectedItem.ToString());
                         com.Parameters.AddWithValue("@datum", DateTime.Now);
                         com.Parameters.AddWithValue("@info", textBoxInformace.Text);
-                        com.ExecuteNonQuery();
-                    }
+                        SqlDataReader reader = com.ExecuteReader();
 
-                }
-                string getQuery = "SELECT id FROM Prijemka WHERE id_odkud = -1 ;";
-
-                using (var conn = new SqlConnection(connString))
-                {
-                    SqlCommand com = new SqlCommand(getQuery, conn);
-                    conn.Open();
-                    SqlDataReader reader = com.ExecuteReader();
-
-
-                    // If several rows carry the -1 marker, the loop leaves idPrijemka at the last
-                    // one read.
-                    while (reader.Read())
-                    {
-                        idPrijemka = (int)reader[0];
+                        while (reader.Read())
+                        {
+                            idPrijemka = (int)reader[0];
+                        }
+                        reader.Close();
                     }
 
                 }
@@ -556,18 +551,22 @@ namespace GastroSystem
         /// Applies every item to stock: it first takes the item from the source store, then adds it
         /// to the target store. Stock rows are reloaded for each item, so a later item of the same
         /// sortiment sees the quantity an earlier one already reduced. Requires pomPrijemka, which
-        /// updatePrijemka builds.
+        /// updatePrijemka builds. Returns false when a stock row could not be written.
         /// </summary>
         private bool provedPrijemku()
         {
             bool probehlo = false;
             bool probehloSklad = false;
+            bool uspech = true;
+            // The source row as it was before this item was taken from it.
+            SkladPolozky odebrano;
             Vysledek v;
 
             foreach (PrijemkaPolozka item in polozkyGrid)
             {
                 //od
                 probehlo = false;
+                odebrano = null;
 
                 
                 // ID_odkud 0 is the supplier, which holds no stock, so nothing is subtracted and
@@ -613,7 +612,8 @@ namespace GastroSystem
                                 else
                                 {     
                                     probehlo = true;
-                                    updatePolozkaSkladu(v.Mnozstvi, v.Jednotka, item2.ID);
+                                    odebrano = item2;
+                                    if (!updatePolozkaSkladu(v.Mnozstvi, v.Jednotka, item2.ID)) uspech = probehlo = false;
                                 }
 
                             }
@@ -658,11 +658,13 @@ namespace GastroSystem
                                         v = Prepocet.Prepocitej(item2.Mnozstvi, item2.Jednotka, item.Mnozstvi, item.Jednotka, true);
                                         if (v.Jednotka == "chyba")
                                         {
+                                            // The source store gets back what was taken from it above.
+                                            if (odebrano != null && !updatePolozkaSkladu(odebrano.Mnozstvi, odebrano.Jednotka, odebrano.ID)) uspech = false;
                                             deletePrijemkaPolozka(item.ID, true, false, item.NazevSortim);
                                             break;
                                         }
                                     }
-                                    updatePolozkaSkladu(v.Mnozstvi, v.Jednotka, item2.ID);
+                                    if (!updatePolozkaSkladu(v.Mnozstvi, v.Jednotka, item2.ID)) uspech = false;
                                 }
                             }
                             // The target store has no row for this sortiment yet, so a new one is
@@ -672,13 +674,13 @@ namespace GastroSystem
                             {
                                 v = new Vysledek(item.Mnozstvi, item.Jednotka);
 
-                                insertPolozkaSkladu(new SkladPolozky(0, v.Mnozstvi, v.Jednotka, pomPrijemka.ID_kam, item.ID_Sortiment));
+                                if (!insertPolozkaSkladu(new SkladPolozky(0, v.Mnozstvi, v.Jednotka, pomPrijemka.ID_kam, item.ID_Sortiment))) uspech = false;
                             }
                         }
                         else
                         {
                             v = new Vysledek(item.Mnozstvi, item.Jednotka);
-                            insertPolozkaSkladu(new SkladPolozky(0, v.Mnozstvi, v.Jednotka, pomPrijemka.ID_kam, item.ID_Sortiment));
+                            if (!insertPolozkaSkladu(new SkladPolozky(0, v.Mnozstvi, v.Jednotka, pomPrijemka.ID_kam, item.ID_Sortiment))) uspech = false;
                         }
 
 
@@ -688,7 +690,7 @@ namespace GastroSystem
 
             }
 
-            return true;
+            return uspech;
 
             
         }
@@ -848,8 +850,10 @@ namespace GastroSystem
             
             count++;
 
-            foreach (PrijemkaPolozka item in polozky)
+            while (indexPolozky < polozky.Count)
             {
+                PrijemkaPolozka item = polozky[indexPolozky];
+                indexPolozky++;
                 yPos = topMargin + (count * pFont.GetHeight(e.Graphics));
                 // Widths of 10, plus 2 spaces, plus 4 make 16, the width of the "Množství" header
                 // column, so quantity and unit line up under it.
@@ -863,10 +867,10 @@ namespace GastroSystem
                 e.Graphics.DrawString(line, pFont, Brushes.Black, leftMargin, yPos, new StringFormat());
                 // Each item uses two lines: its row and a blank spacer.
                 count++;
-                if (count > linesPerPage)
+                // A new page is needed once the next row would not fit above the bottom margin.
+                if (count + 1 > linesPerPage && indexPolozky < polozky.Count)
                 {
-                    // pocetStran is a field that is not reset, so over the dialog's life at most
-                    // 10 extra pages are requested.
+                    // At most 10 extra pages are requested in one print job.
                     if (pocetStran < 10)
                     {
                         e.HasMorePages = true;
@@ -878,6 +882,13 @@ namespace GastroSystem
                 }
             }
 
+            // Reset after the last page, so a later print starts again from the first item.
+            if (!e.HasMorePages)
+            {
+                indexPolozky = 0;
+                pocetStran = 0;
+            }
+            pFont.Dispose();
         }
 
         /// <summary>

@@ -236,7 +236,7 @@ namespace GastroSystem
         /// Deletes the selected receipts and their items from the database and from prijemky. It
         /// does not rebuild the grid.
         /// </summary>
-        private void smazatPrijemku()
+        private bool smazatPrijemku()
         {
             if (this.dataGridView1.SelectedRows.Count > 0)
             {
@@ -282,8 +282,10 @@ namespace GastroSystem
                 catch (Exception exc)
                 {
                     Hlaseni.Chyba(exc.ToString());
+                    return false;
                 }
             }
+            return true;
         }
 
         #endregion Konstruktor/Destruktor
@@ -338,7 +340,8 @@ namespace GastroSystem
         /// </summary>
         private void dataGridView1_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            this.smazatPrijemku();
+            // A failed delete keeps the row in the grid.
+            e.Cancel = !this.smazatPrijemku();
         }
 
         /// <summary>

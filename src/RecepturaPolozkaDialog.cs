@@ -173,7 +173,7 @@ namespace GastroSystem
             bindingSource.DataSource = surovinyVyber;
         }
 
-        private void smazSuroviny()
+        private bool smazSuroviny()
         {
             if (dataGridView1.SelectedRows.Count > 0)
             {
@@ -207,8 +207,10 @@ namespace GastroSystem
                 catch (Exception e)
                 {
                     Hlaseni.Chyba(e.ToString());
+                    return false;
                 }
             }
+            return true;
         } 
         #endregion
 
@@ -234,24 +236,25 @@ namespace GastroSystem
 
         private void dataGridView1_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            smazSuroviny();
+            // A failed delete keeps the row in the grid.
+            e.Cancel = !smazSuroviny();
         }
 
         private void dataGridView1_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
             // The old value is kept only for rows that have an id, as text for the comparison in
-            // CellEndEdit.
+            // CellEndEdit; an empty cell gives "".
             if (dataGridView1.CurrentRow.Cells[0].Value != null)
-                predUpravou = dataGridView1.CurrentCell.Value.ToString();
+                predUpravou = Convert.ToString(dataGridView1.CurrentCell.Value);
         }
 
         private void dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             try
             {
-                // If the cell was emptied to null, ToString throws. The NullReferenceException
-                // handler below then restores the old value.
-                poUprave = dataGridView1.CurrentCell.Value.ToString();
+                // A cell emptied to null reads as "". For column 1 the check below then throws,
+                // and the NullReferenceException handler restores the old value.
+                poUprave = Convert.ToString(dataGridView1.CurrentCell.Value);
 
                 if (predUpravou != poUprave)
                 {
@@ -286,8 +289,9 @@ namespace GastroSystem
                                 // that was edited.
                                 using (SqlCommand cmd = new SqlCommand("UPDATE Receptura_polozka SET mnozstvi_a = @mnA, mnozstvi_b = @mnB, jednotka = @jed WHERE id = @id", conn))
                                 {
+                                    // An empty second variant is written as NULL.
                                     cmd.Parameters.AddWithValue("@mnA", dataGridView1.CurrentRow.Cells[1].Value);
-                                    cmd.Parameters.AddWithValue("@mnB", dataGridView1.CurrentRow.Cells[2].Value);
+                                    cmd.Parameters.AddWithValue("@mnB", dataGridView1.CurrentRow.Cells[2].Value ?? DBNull.Value);
                                     cmd.Parameters.AddWithValue("@jed", dataGridView1.CurrentRow.Cells[3].Value);
                                     cmd.Parameters.AddWithValue("@id", dataGridView1.CurrentRow.Cells[0].Value);
                                     cmd.ExecuteNonQuery();

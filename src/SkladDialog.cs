@@ -135,7 +135,7 @@ namespace GastroSystem
         /// <summary>
         /// Smazání skladů. Kaskádové mazání položek a inventur ve skladech.
         /// </summary>
-        private void smazatSklad()
+        private bool smazatSklad()
         {
             if (dataGridView1.SelectedRows.Count > 0)
             {
@@ -196,8 +196,10 @@ namespace GastroSystem
                 catch (Exception x)
                 {
                     Hlaseni.Chyba(x.ToString());
+                    return false;
                 }
             }
+            return true;
         }
 
         //Event Handler
@@ -251,7 +253,8 @@ namespace GastroSystem
 
         private void dataGridView1_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            smazatSklad();
+            // A failed delete keeps the row in the grid.
+            e.Cancel = !smazatSklad();
         }
 
         private void dataGridView1_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)

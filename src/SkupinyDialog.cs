@@ -225,11 +225,11 @@ namespace GastroSystem
                                 cmd.Parameters.AddWithValue("@id_predek", ID);
                                 cmd.ExecuteNonQuery();
                             }
-                            // This delete matches by name, not by ID, so it removes every Skupina
-                            // row with this name.
-                            using (SqlCommand cmd = new SqlCommand("DELETE FROM Skupina WHERE nazev =  @nazev", conn))
+                            // The group itself is matched by its ID, so subgroups of other groups
+                            // that share its name stay.
+                            using (SqlCommand cmd = new SqlCommand("DELETE FROM Skupina WHERE id =  @id", conn))
                             {
-                                cmd.Parameters.AddWithValue("@nazev", nazev);
+                                cmd.Parameters.AddWithValue("@id", ID);
                                 cmd.ExecuteNonQuery();
                             }
                         }
@@ -268,13 +268,13 @@ namespace GastroSystem
                             using (SqlConnection conn = new SqlConnection(connString))
                             {
                                 conn.Open();
-                                // The match is by name, so every row with this name is renamed,
-                                // including subgroups that share it.
-                                using (SqlCommand cmd = new SqlCommand("UPDATE Skupina SET nazev = @nazevNew WHERE nazev =  @nazev", conn))
+                                // Only the selected group is renamed: the combo lists the groups in
+                                // the order of skupina.
+                                using (SqlCommand cmd = new SqlCommand("UPDATE Skupina SET nazev = @nazevNew WHERE id =  @id", conn))
                                 {
                                     cmd.CommandType = CommandType.Text;
                                     cmd.Parameters.AddWithValue("@nazevNew", prejmenovat.textBoxNazevNew.Text);
-                                    cmd.Parameters.AddWithValue("@nazev", nazev);
+                                    cmd.Parameters.AddWithValue("@id", skupina[comboBoxSkupiny.SelectedIndex].ID);
                                     cmd.ExecuteNonQuery();
                                 }
                             }

@@ -81,7 +81,7 @@ namespace GastroSystem
             bindingSource.DataSource = vybraneCeniky;
         }
 
-        private void smazCenik()
+        private bool smazCenik()
         {
             List<int> r;
             int sortIndex, cenikIndex;
@@ -126,8 +126,10 @@ namespace GastroSystem
                 catch (Exception ex)
                 {
                     Hlaseni.Chyba(ex.ToString());
+                    return false;
                 }
             }
+            return true;
         }
 
         private void buttonStorno_Click(object sender, EventArgs e)
@@ -224,7 +226,8 @@ namespace GastroSystem
 
         private void dataGridView1_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            smazCenik();
+            // A failed delete keeps the row in the grid.
+            e.Cancel = !smazCenik();
         }
 
         protected override void Dispose(bool disposing)

@@ -145,14 +145,13 @@ namespace GastroSystem
                 foreach (Sortiment x in sortiment)
                 {
                     Sortiment skupina = x;
+                    // The flags are worked out anew from ceniky, so a removed price list clears its flag.
+                    skupina.Cenik1 = skupina.Cenik2 = skupina.Cenik3 = false;
 
                     foreach (Cenik y in ceniky)
                     {
                         if (y.ID_Sortiment == skupina.ID)
                         {
-                            // These flags are only ever set to true and never cleared. This loop
-                            // runs only when the method is called with true, which the constructor
-                            // does.
                             if (y.Typ == TypCenik.Polozky[0]) skupina.Cenik1 = true;
                             if (y.Typ == TypCenik.Polozky[1]) skupina.Cenik2 = true;
                             if (y.Typ == TypCenik.Polozky[2]) skupina.Cenik3 = true;
@@ -186,7 +185,7 @@ namespace GastroSystem
             bindingSource.DataSource = vybranySortiment;
             dataGridView1.AllowUserToAddRows = true;
         }
-        private void smazSortiment()
+        private bool smazSortiment()
         {
             if (dataGridView1.SelectedRows.Count > 0)
             {
@@ -257,8 +256,10 @@ namespace GastroSystem
                 catch (Exception e)
                 {
                     Hlaseni.Chyba(e.ToString());
+                    return false;
                 }
             }
+            return true;
         }
 
         private void buttonUlozit_Click(object sender, EventArgs e)
@@ -314,11 +315,11 @@ namespace GastroSystem
 
                 // pridano is set after each successful insert, so rows inserted before a later
                 // failure are still reloaded. The reload gives them their database-generated IDs.
-                // The price lists are not reloaded.
+                // The price lists are not reloaded, but the new objects get their flags from them.
                 if (pridano)
                 {
                     nacistDataDB(true, false);
-                    selectSortiment(false);
+                    selectSortiment(true);
                 }
             }
 
@@ -423,9 +424,9 @@ namespace GastroSystem
         }
         private void dataGridView1_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            // The deletion is not cancelled, so the grid also removes the row from the bound list
-            // afterwards.
-            smazSortiment();
+            // A deletion that succeeded is not cancelled, so the grid also removes the row from the
+            // bound list afterwards; a failed one keeps the row.
+            e.Cancel = !smazSortiment();
         }
 
         private void buttonReceptPrirad_Click(object sender, EventArgs e)
@@ -543,9 +544,9 @@ namespace GastroSystem
                 {
                     dialog.ShowDialog();
                     // Only the price lists are reloaded, however the dialog was closed. The item
-                    // list is kept as it is.
+                    // list is kept as it is, with its flags worked out from the price lists.
                     nacistDataDB(false, true);
-                    selectSortiment(false);
+                    selectSortiment(true);
                 }
             }
         }
@@ -568,7 +569,7 @@ namespace GastroSystem
                 {
                     dialog.ShowDialog();
                     nacistDataDB(false, true);
-                    selectSortiment(false);
+                    selectSortiment(true);
                 }
             }
         }

@@ -383,8 +383,9 @@ namespace GastroSystem
             {
                 // A stored button number is used directly as an index into the panel's controls,
                 // which hold buttons 0 to PocetTlacitek − 1 in creation order. An item numbered at
-                // or above the current count throws here; with 20 buttons, only numbers 0–19 are
-                // valid.
+                // or above the current count has no button now and is not shown.
+                if (tpv.Cislo >= flowLPanel1.Controls.Count)
+                    continue;
                 flowLPanel1.Controls[tpv.Cislo].BackColor = tpv.Barva;
                 flowLPanel1.Controls[tpv.Cislo].Text = tpv.Nazev;
             }
@@ -531,9 +532,9 @@ namespace GastroSystem
                 return;
             }
 
-            // TryParse writes straight into the size fields even if a later field fails.
-            // touchAktualni and the database change only once all three values parse.
-            if (!int.TryParse(textBoxSirka.Text, out sirkaTL))
+            // The size fields, touchAktualni and the database change only once all three values
+            // parse.
+            if (!int.TryParse(textBoxSirka.Text, out int sirka))
             {
                 Hlaseni.Chyba("Špatný formát.", textBoxSirka );
                 return;
@@ -545,7 +546,7 @@ namespace GastroSystem
                 return;
             }
                     
-            if (!int.TryParse(textBoxVyska.Text, out vyskaTL))
+            if (!int.TryParse(textBoxVyska.Text, out int vyska))
             {
                 Hlaseni.Chyba("Špatný formát.", textBoxVyska);
                 return;
@@ -557,15 +558,15 @@ namespace GastroSystem
                 return;
             }
             
-            if (!int.TryParse(textBoxPismo.Text, out pismoTL))
+            if (!int.TryParse(textBoxPismo.Text, out int pismo))
             {
                 Hlaseni.Chyba("Špatný formát.", textBoxPismo);
                 return;
             }
 
-            touchAktualni.Sirka = sirkaTL;
-            touchAktualni.Vyska = vyskaTL;
-            touchAktualni.Pismo = pismoTL;
+            touchAktualni.Sirka = sirkaTL = sirka;
+            touchAktualni.Vyska = vyskaTL = vyska;
+            touchAktualni.Pismo = pismoTL = pismo;
             zobrazTlacitka();
             updateTouchScreen();
         }
@@ -627,10 +628,12 @@ namespace GastroSystem
                                             cmd.ExecuteNonQuery();
 
                                             // Reloading puts the new item into touchPolozky, and
-                                            // zobrazSortiment refreshes the tick marks. The button
+                                            // zobrazSortiment refreshes the tick marks. Both lists
+                                            // give the reloaded items their names again. The button
                                             // itself was already coloured above.
                                             nacistTouchDB(false, true);
                                             zobrazSortiment();
+                                            zobrazSkupiny();
                                         }
                                     }
                                 }
@@ -680,7 +683,9 @@ namespace GastroSystem
             }
             catch (Exception ex)
             {
+                // Nothing was saved, e.g. for a button number the desk does not have.
                 Hlaseni.Chyba(ex.ToString());
+                dataGridViewSortim.CurrentCell.Value = predUpravou;
             }
         }
 
@@ -766,6 +771,7 @@ namespace GastroSystem
 
                                         nacistTouchDB(false, true);
                                         zobrazSkupiny();
+                                        zobrazSortiment();
                                     }
                                 }
                             }
@@ -807,11 +813,13 @@ namespace GastroSystem
             catch (NullReferenceException)
             {
                 Hlaseni.Chyba("Chyba - nullReference Exception");
-                dataGridViewSortim.CurrentCell.Value = predUpravou;
+                dataGridViewSkup.CurrentCell.Value = predUpravou;
             }
             catch (Exception ex)
             {
+                // Nothing was saved, e.g. for a button number the desk does not have.
                 Hlaseni.Chyba(ex.ToString());
+                dataGridViewSkup.CurrentCell.Value = predUpravou;
             }
         }
 

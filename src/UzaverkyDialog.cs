@@ -240,8 +240,10 @@ namespace GastroSystem
 				{
 
 					Adapter = new SqlDataAdapter();
-					Adapter.SelectCommand = new SqlCommand("SELECT * FROM Ucet WHERE id_sklad = @idSklad ;", conn);
+					Adapter.SelectCommand = new SqlCommand("SELECT * FROM Ucet WHERE id_sklad = @idSklad AND datum_vznik >= @od AND datum_vznik <= @do ;", conn);
 					Adapter.SelectCommand.Parameters.AddWithValue("@idSklad", idKasa);
+					Adapter.SelectCommand.Parameters.AddWithValue("@od", Od);
+					Adapter.SelectCommand.Parameters.AddWithValue("@do", Do);
 
 					Adapter.Fill(tabulkaUcty);
 

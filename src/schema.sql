@@ -34,13 +34,8 @@ CREATE TABLE Ucet (id serial PRIMARY KEY, typ varchar(50), stul varchar(20), oso
 CREATE TABLE Uzivatel (login varchar(50) PRIMARY KEY, heslo varchar(64), jmeno varchar(100), role varchar(50),
     prava integer);
 
--- The last id generated for a table, in any session, as SQL Server's IDENT_CURRENT gives it.
-CREATE FUNCTION IDENT_CURRENT(tabulka text) RETURNS integer AS $$
-DECLARE posledni integer;
-BEGIN
-    EXECUTE 'SELECT last_value FROM ' || pg_get_serial_sequence(tabulka, 'id') INTO posledni;
-    RETURN posledni;
-END $$ LANGUAGE plpgsql;
+-- The last id generated in this session, as SQL Server's SCOPE_IDENTITY gives it after an insert.
+CREATE FUNCTION SCOPE_IDENTITY() RETURNS integer AS 'SELECT lastval()::integer' LANGUAGE sql;
 
 INSERT INTO Uzivatel (login, heslo, jmeno, role, prava)
     VALUES ('admin', 'd033e22ae348aeb5660fc2140aec35850c4da997', 'Administrátor', 'Administrátor', 3);

@@ -67,7 +67,7 @@ namespace System.Data.SqlClient
         public object Value
         {
             get { return Npgsql.Value; }
-            set { Npgsql.Value = value ?? DBNull.Value; }
+            set { Npgsql.Value = value; }
         }
     }
 
@@ -79,11 +79,12 @@ namespace System.Data.SqlClient
 
         /// <summary>
         /// Text goes to the server untyped, so that PostgreSQL converts it to the column's type as
-        /// SQL Server does with a string compared to or stored in a number column.
+        /// SQL Server does with a string compared to or stored in a number column. A null value
+        /// (not DBNull) leaves the parameter unset, and the command fails as with SQL Server.
         /// </summary>
         public SqlParameter AddWithValue(string name, object value)
         {
-            NpgsqlParameter p = new NpgsqlParameter(name, value ?? DBNull.Value);
+            NpgsqlParameter p = new NpgsqlParameter(name, value);
             if (value is string) p.NpgsqlDbType = NpgsqlDbType.Unknown;
             parameters.Add(p);
             return new SqlParameter(p);
