@@ -20,6 +20,9 @@ namespace GastroSystem.Tests
         [Fact]
         public void InventuraSeVytvoriZobraziVytiskneASmaze()
         {
+            // A store row whose goods are gone, and a Bar stocktake another till makes meanwhile.
+            Databaze.Prikaz("INSERT INTO Sklad_polozka (mnozstvi, jednotka, id_sklad, id_sortiment) VALUES (1, 'ks', 1, 99)");
+            var soubezne = Databaze.Soubezne("Inventura", "NEW.id_skladu = 1", "INSERT INTO Inventura (datum, id_skladu) VALUES (now(), 2)");
             int radku = 0, stran = 0;
             var nazvy = new List<string>();
             var ui = Ui.Spust(() => Ui.Klik(new HlavniOkno(Databaze.ConnStr, "Kč", 1), "menuInventury"),
@@ -57,9 +60,10 @@ namespace GastroSystem.Tests
                 Ui.Ne);
             Assert.Equal(new[] { "Informace: Nejprve musíte vybrat sklad, pro který má být inventura vytvořena.", "Dotaz: Chcete vytisknout bez popisku?" }, ui.Zpravy);
             Assert.Equal(1, radku);
-            Assert.Equal(new[] { "Mouka 5 kg", "Pivo 20 l" }, nazvy);
+            Assert.Equal(new[] { "Mouka 5 kg", "Pivo 20 l", " 1 ks" }, nazvy);
             Assert.Equal(1, stran);
-            Assert.Equal("1 1", Databaze.Hodnoty("SELECT (SELECT count(*) FROM Inventura) || ' ' || count(*) FROM Inventura_polozka"));
+            soubezne.Wait();
+            Assert.Equal("2 1", Databaze.Hodnoty("SELECT (SELECT count(*) FROM Inventura) || ' ' || count(*) FROM Inventura_polozka"));
         }
 
         [Fact]
@@ -89,6 +93,14 @@ namespace GastroSystem.Tests
                 Assert.Equal(10 * naStranu, tiskle[9]);
                 strana();
                 Assert.Equal(naStranu, tiskle[11]);
+            }
+            // The header of an empty list prints with no stocktake id.
+            using (var dialog = new InventuraDetailDialog(new List<InventuraPolozka>(), "Hlavní", DateTime.Now))
+            {
+                var tisk = Ui.Pole<PrintDocument>(dialog, "printDocument1");
+                tisk.PrintController = new PreviewPrintController();
+                dialog.GetType().GetField("popisek", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(dialog, true);
+                tisk.Print();
             }
         }
     }

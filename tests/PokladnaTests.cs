@@ -79,6 +79,44 @@ namespace GastroSystem.Tests
         }
 
         [Fact]
+        public void PrekresleniZachovaNazvyVelikostAPocetPodPrirazenymTlacitkem()
+        {
+            Databaze.Prikaz("INSERT INTO Sortiment (typ, nazev, varianta) VALUES ('Nápoj', 'Pivo', false), ('Nápoj', 'Kofola', false);" +
+                "INSERT INTO Skupina (nazev, typ) VALUES ('Nápoje', 'Skupina')");
+            var stav = new System.Collections.Generic.List<string>();
+            Ui.Hlavni(f => Ui.Klik(f, "menuTouchscreen"),
+                f =>
+                {
+                    var tlacitka = Ui.Pole<FlowLayoutPanel>(f, "flowLPanel1").Controls;
+                    var sortiment = Ui.Pole<DataGridView>(f, "dataGridViewSortim");
+                    var skupiny = Ui.Pole<DataGridView>(f, "dataGridViewSkup");
+                    var dolni = Ui.Pole<TabControl>(f, "tabControlDolni");
+                    Action<string> pocet = n =>
+                    {
+                        Ui.Pole<TextBox>(f, "textBoxPocetTlacitek").Text = n;
+                        Ui.Vyvolej(f, "textBoxPocetTlacitek_KeyUp", null, new KeyEventArgs(Keys.Return));
+                    };
+                    Ui.Pole<TabControl>(f, "tabControlHorni").SelectedTab = Ui.Pole<TabPage>(f, "tabPageTlacitka");
+                    Ui.Pole<TextBox>(f, "textBoxVyska").Text = "x";
+                    Ui.Klik(f, "buttonTL_Nastavit");
+                    dolni.SelectedTab = Ui.Pole<TabPage>(f, "tabPageSortiment");
+                    Ui.Uprav(sortiment, 0, 1, "True");
+                    dolni.SelectedTab = Ui.Pole<TabPage>(f, "tabPageSkupiny");
+                    Ui.Uprav(skupiny, 0, 1, "True");
+                    pocet("19");
+                    stav.Add(tlacitka[1].Text + " " + tlacitka[1].Height);
+                    dolni.SelectedTab = Ui.Pole<TabPage>(f, "tabPageSortiment");
+                    Ui.Uprav(sortiment, 1, 1, "True");
+                    // Kofola's button 15 is left out with 12 buttons.
+                    pocet("12");
+                    stav.Add(tlacitka[2].Text + " " + tlacitka.Count + " " + Touch());
+                    f.Close();
+                },
+                Ui.Ok, Tlacitko("1", 0), Tlacitko("2", 0), Ui.Ano, Tlacitko("15", 0), Ui.Ano);
+            Assert.Equal(new[] { "Pivo 50", "Nápoje 12 12 60 50 8" }, stav);
+        }
+
+        [Fact]
         public void UzaverkyFiltrujeZobraziDetailAMaze()
         {
             Databaze.Prikaz("INSERT INTO Sklad (nazev, typ) VALUES ('Kasa 1', 'Středisko'), ('Kasa 2', 'Středisko');" +

@@ -44,6 +44,22 @@ namespace GastroSystem.Tests
             }
         }
 
+        /// <summary>
+        /// Another session's insert (vlozit) that lands while the program's own insert into tabulka,
+        /// the row meeting podminka, is still running: a trigger holds that insert for a moment.
+        /// </summary>
+        public static System.Threading.Tasks.Task Soubezne(string tabulka, string podminka, string vlozit)
+        {
+            Prikaz("CREATE FUNCTION pomalu() RETURNS trigger AS 'BEGIN PERFORM pg_sleep(2); RETURN NULL; END' LANGUAGE plpgsql;" +
+                "CREATE TRIGGER pomalu AFTER INSERT ON " + tabulka + " FOR EACH ROW WHEN (" + podminka + ") EXECUTE FUNCTION pomalu()");
+            return System.Threading.Tasks.Task.Run(() =>
+            {
+                for (int i = 0; i < 500 && Hodnoty("SELECT count(*) FROM pg_stat_activity WHERE wait_event = 'PgSleep'") == "0"; i++)
+                    System.Threading.Thread.Sleep(20);
+                Prikaz(vlozit);
+            });
+        }
+
         /// <summary>The first column of each row, as text joined with "|".</summary>
         public static string Hodnoty(string sql, params object[] parametry)
         {

@@ -59,5 +59,17 @@ namespace GastroSystem.Tests
                 f => { Graf(f, "radioButtonTyden"); f.Close(); }, Ui.Ok);
             Assert.Equal(new[] { "Chyba: Nejsou k dispozici potřebné uzávěrky pokladny" }, ui.Zpravy);
         }
+
+        [Fact]
+        public void BezPokladnyVyberObdobiUkazePrazdnyGraf()
+        {
+            Databaze.Prikaz("DELETE FROM Sklad");
+            Uzaverka(3, 100);
+            double[] tydny = null;
+            var ui = Ui.Spust(() => Ui.Klik(new HlavniOkno(Databaze.ConnStr, "Kč", 1), "menuPrehledProdeje"),
+                f => { tydny = Graf(f, "radioButton6T"); f.Close(); });
+            Assert.Empty(ui.Zpravy);
+            Assert.Equal(new double[6], tydny);
+        }
     }
 }

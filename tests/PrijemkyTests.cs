@@ -61,7 +61,7 @@ namespace GastroSystem.Tests
         [Fact]
         public void NeprevoditelnaJednotkaANedostatekPolozkuOdeberou()
         {
-            Databaze.Prikaz("INSERT INTO Sklad_polozka (mnozstvi, jednotka, id_sklad, id_sortiment) VALUES (5, 'kg', 1, 1), (1, 'l', 1, 2)");
+            Databaze.Prikaz("INSERT INTO Sklad_polozka (mnozstvi, jednotka, id_sklad, id_sortiment) VALUES (5, 'kg', 1, 1), (1, 'l', 1, 2), (3, 'ks', 2, 1)");
             var ui = Ui.Hlavni(f => Ui.Klik(f, "menuPrijemky"),
                 f => { Ui.Klik(f, "buttonVytvorit"); f.Close(); },
                 f =>
@@ -70,9 +70,10 @@ namespace GastroSystem.Tests
                     Ui.Klik(f, "buttonPridatPolozku");
                     Ui.Pole<ComboBox>(f, "comboBoxKam").SelectedItem = "Hlavní";
                     Ui.Klik(f, "buttonPridatPolozku");
-                    Prijemka("Hlavní", "Kuchyně", 3)(f);
+                    Prijemka("Hlavní", "Kuchyně", 4)(f);
                 },
-                Ui.Ok, Ui.Ok, Polozka(0, "2", "ks"), Polozka(2, "1", "kg"), Polozka(1, "1500", "ml"), Ui.Ano, Ui.Ok, Ui.Ok, Ui.Ok, Ui.Ok);
+                Ui.Ok, Ui.Ok, Polozka(0, "2", "ks"), Polozka(2, "1", "kg"), Polozka(1, "1500", "ml"), Polozka(0, "1", "kg"),
+                Ui.Ano, Ui.Ok, Ui.Ok, Ui.Ok, Ui.Ok, Ui.Ok);
             Assert.Equal(new[] {
                 "Chyba: Nejprve zadejte položky příjemky: ODKUD a KAM.",
                 "Chyba: Polozka ODKUD nemůže být stejná jako položka KAM",
@@ -80,9 +81,61 @@ namespace GastroSystem.Tests
                 "Informace: Položka příjemky týkající se sortimentu: MOUKA nebyla provedena a byla vymazána. Důvodem je nekompatibilita měrné jednotky mezi skladem a příjemkou.",
                 "Informace: Položka příjemky týkající se sortimentu: SŮL nebyla provedena a byla vymazána. Důvodem je nedostatek nebo absence tohoto sortimentu na skladu.",
                 "Informace: Položka příjemky týkající se sortimentu: MLÉKO nebyla provedena a byla vymazána. Důvodem je nedostatek nebo absence tohoto sortimentu na skladu.",
+                "Informace: Položka příjemky týkající se sortimentu: MOUKA nebyla provedena a byla vymazána. Důvodem je nekompatibilita měrné jednotky mezi skladem a příjemkou.",
                 "Informace: Příjemka byla smazána, jelikož na ní nezbyly žádné položky." }, ui.Zpravy);
-            Assert.Equal("1 1 5 kg|1 2 1 l", Sklad());
+            // The last Mouka was taken from Hlavní but does not convert to the pieces of Kuchyně:
+            // Hlavní gets it back.
+            Assert.Equal("1 1 5 kg|1 2 1 l|2 1 3 ks", Sklad());
             Assert.Equal("0", Databaze.Hodnoty("SELECT count(*) FROM Prijemka"));
+        }
+
+        [Fact]
+        public void SoubeznaPrijemkaNeprevezmePolozkyAChybaSkladuSeNahlasi()
+        {
+            var soubezne = Databaze.Soubezne("Prijemka", "NEW.info = 'moje'",
+                "INSERT INTO Prijemka (odkud, kam, datum, info, id_odkud) VALUES ('Dodavatel', 'Kuchyně', now(), 'cizí', -1)");
+            Databaze.Prikaz("CREATE FUNCTION odmitni() RETURNS trigger AS 'BEGIN RAISE EXCEPTION ''odmítnuto''; END' LANGUAGE plpgsql;" +
+                "CREATE TRIGGER odmitni BEFORE INSERT ON Sklad_polozka FOR EACH ROW EXECUTE FUNCTION odmitni()");
+            string prijemkaPolozky = null;
+            var ui = Ui.Hlavni(f => Ui.Klik(f, "menuPrijemky"),
+                f => { Ui.Klik(f, "buttonVytvorit"); f.Close(); },
+                f =>
+                {
+                    Ui.Pole<TextBox>(f, "textBoxInformace").Text = "moje";
+                    Prijemka("Dodavatel", "Hlavní", 1)(f);
+                    prijemkaPolozky = Databaze.Hodnoty("SELECT id_prijemka FROM Prijemka_polozka");
+                    f.Close();
+                },
+                Polozka(0, "5", "kg"), Ui.Ano, Ui.Ok, Ui.Ok);
+            soubezne.Wait();
+            // Receipt 1 is this one, 2 the other till's.
+            Assert.Equal("1", prijemkaPolozky);
+            Assert.Equal("Chyba: Chyba v provedení příjemky.", ui.Zpravy[2]);
+            Assert.Equal(3, ui.Zpravy.Count);
+            Assert.Equal("cizí", Databaze.Hodnoty("SELECT info FROM Prijemka"));
+        }
+
+        [Fact]
+        public void TiskPrijemkyPokracujeNaDalsiStraneAZnovuOdPrvniPolozky()
+        {
+            Databaze.Prikaz("INSERT INTO Prijemka (odkud, kam, datum, info, id_odkud, id_kam) VALUES ('Dodavatel', 'Hlavní', now(), '', 0, 1);" +
+                "INSERT INTO Prijemka_polozka (mnozstvi, jednotka, id_prijemka, id_sortiment) SELECT i, 'kg', 1, 1 FROM generate_series(1, 100) i");
+            var sortiment = new System.Collections.Generic.List<Sortiment> { new Sortiment(1, "Surovina", "Mouka", false) };
+            using (var dialog = new PrijemkaAddDialog(Databaze.ConnStr, sortiment, new System.Collections.Generic.List<Sklad>(), 1, "Dodavatel", "Hlavní", true))
+            {
+                var tisk = Ui.Pole<PrintDocument>(dialog, "printDocument1");
+                var stran = new int[2];
+                for (int i = 0; i < 2; i++)
+                {
+                    var nahled = new PreviewPrintController();
+                    tisk.PrintController = nahled;
+                    tisk.Print();
+                    stran[i] = nahled.GetPreviewPageInfo().Length;
+                }
+                // About 30 items fit on a page.
+                Assert.InRange(stran[0], 3, 5);
+                Assert.Equal(stran[0], stran[1]);
+            }
         }
 
         [Fact]

@@ -29,7 +29,9 @@ namespace GastroSystem.Tests
         [Fact]
         public void SkupinyAPodskupinySePridajiPrejmenujiPresunouASmazou()
         {
-            Databaze.Prikaz("INSERT INTO Touch_polozka (barva, cislo, id_touch, id_skupina) VALUES (1, 1, 1, 2)");
+            // Subgroups of another group named like the groups renamed and deleted below.
+            Databaze.Prikaz("INSERT INTO Touch_polozka (barva, cislo, id_touch, id_skupina) VALUES (1, 1, 1, 2);" +
+                "INSERT INTO Skupina (id, nazev, typ, id_predek) VALUES (50, 'Ostatní', 'Skupina', NULL), (51, 'Nápoje', 'Podskupina', 50), (52, 'Jídla', 'Podskupina', 50)");
             string skupinyPoPridani = null, podskupiny = null;
             var ui = Skupiny(f =>
                 {
@@ -59,9 +61,9 @@ namespace GastroSystem.Tests
                 f => { Ui.Pole<ComboBox>(f, "comboBoxNova").SelectedItem = "Jídla"; f.DialogResult = DialogResult.OK; },
                 Ui.Ano);
             Assert.Equal(new[] { "Chyba: Název není vyplněn.", "Dotaz: Chcete uložit provedené změny?", "Mazání skupiny: Opravdu chcete smazat tuto skupinu a její podskupiny?" }, ui.Zpravy);
-            Assert.Equal("Nápoje,Jídla", skupinyPoPridani);
+            Assert.Equal("Ostatní,Nápoje,Jídla", skupinyPoPridani);
             Assert.Equal("Piva,Vína,Podskupina", podskupiny);
-            Assert.Equal("Pití Skupina", Databaze.Hodnoty("SELECT nazev || ' ' || typ FROM Skupina"));
+            Assert.Equal("Pití Skupina|Ostatní Skupina|Nápoje Podskupina|Jídla Podskupina", Databaze.Hodnoty("SELECT nazev || ' ' || typ FROM Skupina ORDER BY id"));
             Assert.Equal("0", Databaze.Hodnoty("SELECT count(*) FROM Touch_polozka"));
         }
 

@@ -58,6 +58,7 @@ namespace GastroSystem.Tests
                     grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[1];
                     Ui.Uprav(grid, grid.NewRowIndex - 1, 1, "Jídlo");
                     Ui.Klik(f, "buttonUlozit");
+                    cenik1 &= (bool)grid.Rows[0].Cells["cenik1Column"].Value;
                     Ui.Uprav(grid, 1, 2, "Pivo 12");
                     var typ = Ui.Pole<ComboBox>(f, "comboBoxTyp");
                     typ.SelectedItem = "Nápoj";
@@ -148,7 +149,11 @@ namespace GastroSystem.Tests
                 f =>
                 {
                     Ui.Klik(f, "buttonPridat");
-                    Ui.Uprav(Ui.Pole<DataGridView>(f, "dataGridView1"), 0, 1, "3");
+                    var grid = Ui.Pole<DataGridView>(f, "dataGridView1");
+                    // Both edits start from an empty second variant; the last one empties it again.
+                    Ui.Uprav(grid, 0, 1, "3");
+                    Ui.Uprav(grid, 0, 2, "4");
+                    Ui.Uprav(grid, 0, 2, "");
                     polozka = Databaze.Hodnoty("SELECT mnozstvi_a || ' ' || coalesce(mnozstvi_b, -1) || ' ' || jednotka || ' ' || id_sortiment || ' ' || id_receptura FROM Receptura_polozka");
                     f.Close();
                 },
@@ -161,8 +166,9 @@ namespace GastroSystem.Tests
                 },
                 Ui.Ok,
                 f => { Ui.Pole<TextBox>(f, "textBoxA").Text = "2"; f.DialogResult = DialogResult.OK; },
-                Ui.Ano);
-            Assert.Equal(new[] { "Chyba: Množství musí být číslo.", "Dotaz: Chcete uložit provedenou změnu ve vybrané buňce?" }, ui.Zpravy);
+                Ui.Ano, Ui.Ano, Ui.Ano);
+            Assert.Equal(new[] { "Chyba: Množství musí být číslo.", "Dotaz: Chcete uložit provedenou změnu ve vybrané buňce?",
+                "Dotaz: Chcete uložit provedenou změnu ve vybrané buňce?", "Dotaz: Chcete uložit provedenou změnu ve vybrané buňce?" }, ui.Zpravy);
             Assert.Equal("Mouka", nazev);
             Assert.Equal("3 -1 kg 1 1", polozka);
             Assert.Equal("1", prirazena);
