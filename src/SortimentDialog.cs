@@ -145,7 +145,8 @@ namespace GastroSystem
                 foreach (Sortiment x in sortiment)
                 {
                     Sortiment skupina = x;
-                    // The flags are worked out anew from ceniky, so a removed price list clears its flag.
+                    // The flags are worked out anew from ceniky, so a removed price list clears
+                    // its flag.
                     skupina.Cenik1 = skupina.Cenik2 = skupina.Cenik3 = false;
 
                     foreach (Cenik y in ceniky)
