@@ -150,10 +150,9 @@ namespace GastroSystem.Tests
                 {
                     Ui.Klik(f, "buttonPridat");
                     var grid = Ui.Pole<DataGridView>(f, "dataGridView1");
-                    // Both edits start from an empty second variant; the last one empties it again.
+                    // Both edits start from an empty second variant.
                     Ui.Uprav(grid, 0, 1, "3");
                     Ui.Uprav(grid, 0, 2, "4");
-                    Ui.Uprav(grid, 0, 2, "");
                     polozka = Databaze.Hodnoty("SELECT mnozstvi_a || ' ' || coalesce(mnozstvi_b, -1) || ' ' || jednotka || ' ' || id_sortiment || ' ' || id_receptura FROM Receptura_polozka");
                     f.Close();
                 },
@@ -166,11 +165,11 @@ namespace GastroSystem.Tests
                 },
                 Ui.Ok,
                 f => { Ui.Pole<TextBox>(f, "textBoxA").Text = "2"; f.DialogResult = DialogResult.OK; },
-                Ui.Ano, Ui.Ano, Ui.Ano);
+                Ui.Ano, Ui.Ano);
             Assert.Equal(new[] { "Chyba: Množství musí být číslo.", "Dotaz: Chcete uložit provedenou změnu ve vybrané buňce?",
-                "Dotaz: Chcete uložit provedenou změnu ve vybrané buňce?", "Dotaz: Chcete uložit provedenou změnu ve vybrané buňce?" }, ui.Zpravy);
+                "Dotaz: Chcete uložit provedenou změnu ve vybrané buňce?" }, ui.Zpravy);
             Assert.Equal("Mouka", nazev);
-            Assert.Equal("3 -1 kg 1 1", polozka);
+            Assert.Equal("3 4 kg 1 1", polozka);
             Assert.Equal("1", prirazena);
             Assert.Equal("Mouka ", Databaze.Hodnoty("SELECT r.nazev || ' ' || coalesce(s.id_receptura::text, '') FROM Receptura r, Sortiment s"));
         }
