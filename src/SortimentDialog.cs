@@ -109,14 +109,14 @@ namespace GastroSystem
                         foreach (DataRow radka in tabulka2.Rows)
                         {
                             int? id_sortiment = null;
-                            int? cislo = null;
+                            int? dph = null;
                             if (!System.DBNull.Value.Equals(radka[3])) id_sortiment = (int)radka[3];
-                            if (!System.DBNull.Value.Equals(radka[9])) cislo = (int)radka[9];
+                            if (!System.DBNull.Value.Equals(radka[9])) dph = (int)radka[9];
 
                             // Same positional reading for Cenik, positions 0 to 9. Only positions
                             // 3 and 9 may be NULL, and a NULL anywhere else makes its cast throw.
                             pomC = new Cenik((int)radka[0], (decimal)radka[1], (decimal)radka[2], id_sortiment, (double)radka[4],
-                                (double)radka[5], radka[6].ToString(), (bool)radka[7], radka[8].ToString(), cislo);
+                                (double)radka[5], radka[6].ToString(), (bool)radka[7], radka[8].ToString(), dph);
                             ceniky.Add(pomC);
                         }
 
@@ -138,24 +138,23 @@ namespace GastroSystem
         /// </summary>
         private void selectSortiment(bool cenikySortiment)
         {
-            List<Sortiment> zzz = new List<Sortiment>();
+            List<Sortiment> vyber = new List<Sortiment>();
 
             if (cenikySortiment)
             {
-                foreach (Sortiment x in sortiment)
+                foreach (Sortiment polozka in sortiment)
                 {
-                    Sortiment skupina = x;
                     // The flags are worked out anew from ceniky, so a removed price list clears
                     // its flag.
-                    skupina.Cenik1 = skupina.Cenik2 = skupina.Cenik3 = false;
+                    polozka.Cenik1 = polozka.Cenik2 = polozka.Cenik3 = false;
 
                     foreach (Cenik y in ceniky)
                     {
-                        if (y.ID_Sortiment == skupina.ID)
+                        if (y.ID_Sortiment == polozka.ID)
                         {
-                            if (y.Typ == TypCenik.Polozky[0]) skupina.Cenik1 = true;
-                            if (y.Typ == TypCenik.Polozky[1]) skupina.Cenik2 = true;
-                            if (y.Typ == TypCenik.Polozky[2]) skupina.Cenik3 = true;
+                            if (y.Typ == TypCenik.Polozky[0]) polozka.Cenik1 = true;
+                            if (y.Typ == TypCenik.Polozky[1]) polozka.Cenik2 = true;
+                            if (y.Typ == TypCenik.Polozky[2]) polozka.Cenik3 = true;
                         }
                     }
                 }
@@ -163,21 +162,20 @@ namespace GastroSystem
 
             if (comboBoxTyp.SelectedIndex == 0)
             {
-                zzz.AddRange(sortiment);
+                vyber.AddRange(sortiment);
             }
             else
             {
-                foreach (Sortiment y in sortiment)
+                foreach (Sortiment polozka in sortiment)
                 {
-                    Sortiment skupina = y;
                     // Exact, case-sensitive match against the combo text.
-                    if (skupina.Typ == comboBoxTyp.SelectedItem.ToString()) zzz.Add(skupina);
+                    if (polozka.Typ == comboBoxTyp.SelectedItem.ToString()) vyber.Add(polozka);
                 }
             }
             // A new list is bound on every call, so rows added in the grid but not yet saved exist
             // only in the old list and are dropped. Changing the filter or answering No on save
             // discards them.
-            vybranySortiment = zzz;
+            vybranySortiment = vyber;
             // The old position may lie past the end of the new list, which the grid cannot move from.
             // An empty new list makes Mono's grid move into the empty row and throw, so that row
             // is left out while the list is bound.
@@ -194,11 +192,11 @@ namespace GastroSystem
 
                 try
                 {
-                    foreach (DataGridViewRow zzz in dataGridView1.SelectedRows)
+                    foreach (DataGridViewRow radek in dataGridView1.SelectedRows)
                     {
                         // Rows without an ID were never saved and have nothing in the database to
                         // delete.
-                        if (zzz.Cells[0].Value != null) adresyRadku.Add((int)zzz.Cells[0].Value);
+                        if (radek.Cells[0].Value != null) adresyRadku.Add((int)radek.Cells[0].Value);
                         else continue;
                     }
 
@@ -444,9 +442,7 @@ namespace GastroSystem
             {
                 int vybraneID = (int)dataGridView1.SelectedRows[0].Cells[0].Value;
                 string nazev = dataGridView1.SelectedRows[0].Cells[2].Value.ToString();
-                SortimentReceptDialog dialog = new SortimentReceptDialog(connString, nazev);
-
-                try
+                using (SortimentReceptDialog dialog = new SortimentReceptDialog(connString, nazev))
                 {
                     dialog.ShowDialog();
 
@@ -479,13 +475,6 @@ namespace GastroSystem
                         {
                             Hlaseni.Chyba(exept.ToString());
                         }
-                    }
-                }
-                finally
-                {
-                    if (dialog != null)
-                    {
-                        dialog.Dispose();
                     }
                 }
             }
@@ -588,9 +577,7 @@ namespace GastroSystem
             {
                 int vybraneID = (int)dataGridView1.SelectedRows[0].Cells[0].Value;
                 string nazev = dataGridView1.SelectedRows[0].Cells[2].Value.ToString();
-                SortimentSkupina dialog = new SortimentSkupina(connString);
-
-                try
+                using (SortimentSkupina dialog = new SortimentSkupina(connString))
                 {
                     dialog.ShowDialog();
 
@@ -620,13 +607,6 @@ namespace GastroSystem
                         {
                             Hlaseni.Chyba(exept.ToString());
                         }
-                    }
-                }
-                finally
-                {
-                    if (dialog != null)
-                    {
-                        dialog.Dispose();
                     }
                 }
             }
