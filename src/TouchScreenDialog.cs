@@ -109,16 +109,16 @@ namespace GastroSystem
 
                         foreach (DataRow row in tabulka1.Rows)
                         {
-                            int? vstup = null;
-                            int? zas = null;
+                            int? idSkupina = null;
+                            int? idReceptura = null;
                             // Columns 4 and 5 may be NULL and then stay null in the Sortiment
                             // object.
                             if (!DBNull.Value.Equals(row[4]))
-                                vstup = (int)row[4];
+                                idSkupina = (int)row[4];
                             if (!DBNull.Value.Equals(row[5]))
-                                zas = (int)row[5];
+                                idReceptura = (int)row[5];
                             
-                            pomSortim = new Sortiment((int)row[0], row[1].ToString(), row[2].ToString(), (bool)row[3], vstup, zas);
+                            pomSortim = new Sortiment((int)row[0], row[1].ToString(), row[2].ToString(), (bool)row[3], idSkupina, idReceptura);
                             sortiment.Add(pomSortim);
                         }
                         Adapter.Dispose();
@@ -220,19 +220,19 @@ namespace GastroSystem
                         {
                             // A NULL reference column becomes 0, which the rest of the form treats
                             // as "not this kind of item".
-                            int skupShip = 0;
-                            int sorShip = 0;
+                            int idSkupina = 0;
+                            int idSortiment = 0;
 
                             if (!DBNull.Value.Equals(row[4]))
-                                skupShip = (int)row[4];
+                                idSkupina = (int)row[4];
                             if (!DBNull.Value.Equals(row[5]))
-                                sorShip = (int)row[5];
+                                idSortiment = (int)row[5];
 
                             Color barva;
                             // Column 1 holds a palette index. Product items use the BarvaSortiment
                             // palette and group items the BarvaSkupina one, which matches the
                             // index saved with each insert below.
-                            if (sorShip > 0)
+                            if (idSortiment > 0)
                                 barva = BarvaSortiment.Polozky[((int)row[1])];
                             else
                                 barva = BarvaSkupina.Polozky[((int)row[1])];
@@ -240,8 +240,8 @@ namespace GastroSystem
                             // The name is left empty here and filled in later by zobrazSortiment
                             // and zobrazSkupiny. Those must run before zobrazTlacitka, or assigned
                             // buttons show blank text.
-                            TouchPolozka db = new TouchPolozka((int)row[0], barva, (int)row[2], (int)row[3], skupShip, sorShip, "", true);
-                            touchPolozky.Add(db);
+                            TouchPolozka polozka = new TouchPolozka((int)row[0], barva, (int)row[2], (int)row[3], idSkupina, idSortiment, "", true);
+                            touchPolozky.Add(polozka);
                         }
                         Adapter.Dispose();
                         tabulka4.Dispose();
