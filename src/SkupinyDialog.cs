@@ -14,7 +14,7 @@ namespace GastroSystem
         DataTable tabulka1 = new DataTable();
         SqlDataAdapter Adapter;
         Skupina pom;
-        Sortiment pomSkup;
+        Sortiment pomSortim;
         private string predUpravou = "";
         private string poUprave = "";
         List<Skupina> skupina = new List<Skupina>();
@@ -111,8 +111,8 @@ namespace GastroSystem
                             // Menu items with no group have NULL in id_skupina and get a null ID
                             // instead of a failed cast.
                             if ((!(DBNull.Value.Equals(radek[3])))) id_skup = (int)radek[3];
-                            pomSkup = new Sortiment((int)radek[0], radek[1].ToString(),radek[2].ToString(), false, id_skup, null);
-                            sortiment.Add(pomSkup);
+                            pomSortim = new Sortiment((int)radek[0], radek[1].ToString(),radek[2].ToString(), false, id_skup, null);
+                            sortiment.Add(pomSortim);
 
                         }
 
@@ -362,15 +362,15 @@ namespace GastroSystem
 
                         // IDs are copied out first because rebinding the grid inside the loop
                         // replaces the rows that SelectedRows refers to.
-                        foreach (int deleteToBox in del)
+                        foreach (int idPodskupiny in del)
                         {
                             using (SqlCommand cmd = new SqlCommand("DELETE FROM Skupina WHERE id =  @Id", conn))
                             {
-                                cmd.Parameters.AddWithValue("@Id", deleteToBox);
+                                cmd.Parameters.AddWithValue("@Id", idPodskupiny);
                                 cmd.ExecuteNonQuery();
                             }
                             int selectSkupIndex = comboBoxSkupiny.SelectedIndex;
-                            child.Remove(deleteToBox);
+                            child.Remove(idPodskupiny);
                             dataGridView1.DataSource = child.Values.ToList();
                             dataGridView1.Invalidate();
                             // Reloading clears the group combo and loses its selection, so the
@@ -391,7 +391,7 @@ namespace GastroSystem
         private void buttonEditParent_Click(object sender, EventArgs e)
         {
             Skupina puvodni = null;
-            int value;
+            int selectSkupIndex;
             List<int> idPrepis = null;
 
             // Only whole selected rows count. A single highlighted cell leaves SelectedRows empty.
@@ -419,7 +419,7 @@ namespace GastroSystem
             {
                 // The group index is kept so the same group is reselected after the reload. The
                 // moved subgroups then no longer appear in the grid.
-                value = comboBoxSkupiny.SelectedIndex;
+                selectSkupIndex = comboBoxSkupiny.SelectedIndex;
 
                 foreach (Skupina sk in skupina)
                 {
@@ -456,7 +456,7 @@ namespace GastroSystem
                             GastroSystem.Hlaseni.Chyba(ex.ToString());
                         }
                         nacistData(true, false);
-                        comboBoxSkupiny.SelectedIndex = value;
+                        comboBoxSkupiny.SelectedIndex = selectSkupIndex;
                     }
                 }
             }
