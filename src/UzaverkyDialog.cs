@@ -160,14 +160,14 @@ namespace GastroSystem
 
 						UzDet.BezneZapS = (decimal)read[8];
 						UzDet.BezneOtvS = (decimal)read[9];
-						UzDet.BezneOtvPoc = (decimal)((int)read[10]);
+						UzDet.BezneOtvPoc = (int)read[10];
 						UzDet.VnitZapS = (decimal)read[11];
 						UzDet.VnitOtvS = (decimal)read[12];
 
-						UzDet.VnitOtvPoc = (decimal)((int)read[13]);
+						UzDet.VnitOtvPoc = (int)read[13];
 						UzDet.StorZapS = (decimal)read[14];
 						UzDet.StorOtvS = (decimal)read[15];
-						UzDet.StorOtvPoc = (decimal)((int)read[16]);
+						UzDet.StorOtvPoc = (int)read[16];
 					}
 					read.Close();
 					if (nalezeno)
@@ -204,7 +204,7 @@ namespace GastroSystem
 					SqlCommand comm = new SqlCommand(query, conn);
 					// Only stores whose typ equals item 2 of TypSklad.Polozky are listed, so
 					// reordering that list changes which tills appear.
-					comm.Parameters.AddWithValue("@typ", Convert.ToString(TypSklad.Polozky[2]));
+					comm.Parameters.AddWithValue("@typ", TypSklad.Polozky[2]);
 					conn.Open();
 					SqlDataReader read = comm.ExecuteReader();
 					while (read.Read())
@@ -247,24 +247,24 @@ namespace GastroSystem
 
 					Adapter.Fill(tabulkaUcty);
 
-					DateTime? pom;
-					int pocetHostu;
-					string poznamka;
+					DateTime? datumPlatba;
+					int idSklad;
+					string login;
 					foreach (DataRow row in tabulkaUcty.Rows)
 					{
-						pom = null;
-						pocetHostu = 0;
-						poznamka = "";
+						datumPlatba = null;
+						idSklad = 0;
+						login = "";
 
 						if (!DBNull.Value.Equals(row[6]))
-							pom = (DateTime)row[6];
+							datumPlatba = (DateTime)row[6];
 						if (!DBNull.Value.Equals(row[7]))
-							pocetHostu = (int)row[7];
+							idSklad = (int)row[7];
 						if (!DBNull.Value.Equals(row[8]))
-							poznamka = row[8].ToString();
+							login = row[8].ToString();
 
 						Ucet = new Ucet((int)row[0], row[1].ToString(), row[2].ToString(),
-							row[3].ToString(), row[4].ToString(), (DateTime)row[5], pom, pocetHostu, poznamka);
+							row[3].ToString(), row[4].ToString(), (DateTime)row[5], datumPlatba, idSklad, login);
 						Ucty.Add(Ucet);
 					}
 					Adapter.Dispose();
@@ -349,9 +349,9 @@ namespace GastroSystem
 			if (comboBoxKasa.SelectedIndex != 0)
 			{
 				// The till is matched by name, so with duplicate names the first store wins.
-				int idSklad = sklady.FindIndex(x => x.Nazev == comboBoxKasa.SelectedItem.ToString());
+				int idx = sklady.FindIndex(x => x.Nazev == comboBoxKasa.SelectedItem.ToString());
 
-				uzaverkyFiltr.RemoveAll(x => x.IdSklad != sklady[idSklad].ID);
+				uzaverkyFiltr.RemoveAll(x => x.IdSklad != sklady[idx].ID);
 			}
 
 
@@ -371,13 +371,11 @@ namespace GastroSystem
 		#region zobrazit detail
 		private void buttonDetail_Click(object sender, EventArgs e)
 		{
-			int rowIndex;
 			int idUzav;
 			if (dataGV.SelectedRows.Count == 1)
 			{
 				// Cell 0 is idColumn. MultiSelect is off, so at most one row is selected.
 				idUzav = (int)dataGV.SelectedRows[0].Cells[0].Value;
-				rowIndex = uzaverky.FindIndex(x => x.ID == idUzav);
 			}
 			else
 				return;
