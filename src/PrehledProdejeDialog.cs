@@ -82,8 +82,8 @@ namespace GastroSystem
          */
         void vyberData()
         {
-            // Dvojice uzaverek
-            Uzaverka tmpUzaverka, tmpUzaverka2;
+            // Kopie uzaverky
+            Uzaverka tmpUzaverka2;
 
             // Without a branch in the combo there is nothing to select by.
             if (comboBoxKasa.SelectedItem == null) return;
@@ -108,9 +108,8 @@ namespace GastroSystem
             if (radioButtonTyden.Checked)
             {
                 // Filtrovani dat
-                foreach (Uzaverka x in uzaverky)
+                foreach (Uzaverka tmpUzaverka in uzaverky)
                 {
-                    tmpUzaverka = x;
                     tmpUzaverka2 = new Uzaverka(tmpUzaverka.ID, tmpUzaverka.Trzba, tmpUzaverka.DatumOd, tmpUzaverka.DatumDo, "", tmpUzaverka.IdSklad);
                     uzaverkyFiltr.Add(tmpUzaverka2);        // Odstrani casy
                 }
@@ -121,10 +120,8 @@ namespace GastroSystem
             {
                 uzaverky.OrderBy(x => x.DatumDo);
 
-                foreach (Uzaverka x in uzaverky)
+                foreach (Uzaverka tmpUzaverka in uzaverky)
                 {
-                    tmpUzaverka = x;
-
                     // Index 0 is the oldest bucket and 5 holds the last seven days; a closure that
                     // ended 10 days ago lands in index 4. The query loads only 42 days, so index 0
                     // gets days 35 to 42.
@@ -140,10 +137,8 @@ namespace GastroSystem
             { 
                 uzaverky.OrderBy(x => x.DatumDo);
 
-                foreach (Uzaverka x in uzaverky)
+                foreach (Uzaverka tmpUzaverka in uzaverky)
                 {
-                    tmpUzaverka = x;
-
                     // A closure that ended 45 days ago falls between two months and one month
                     // back, so it lands in index 4. Index 0 holds five to six months back because
                     // the query stops at six months.
@@ -165,7 +160,6 @@ namespace GastroSystem
         bool nacistUzaverky()
         {
             string sql;
-            string connStr = connString;
 
             // nyni is the lower bound for datum_do: 7 days, 42 days or six months back. It stays
             // Now if no period is checked.
@@ -183,7 +177,7 @@ namespace GastroSystem
 
             try
             {
-                using (SqlConnection conn = new SqlConnection(connStr))
+                using (SqlConnection conn = new SqlConnection(connString))
                 {
                     Adapter = new SqlDataAdapter();
 
