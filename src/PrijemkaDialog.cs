@@ -91,8 +91,6 @@ namespace GastroSystem
         {
             try
             {
-                DataRow row;
-
                 if (skladB)
                 {
                     this.tabulka1.Clear();
@@ -107,9 +105,8 @@ namespace GastroSystem
                         //vymaž seznam, přidej do něj nové
                         this.sklady.Clear();
 
-                        foreach (DataRow row1 in this.tabulka1.Rows)//pro všechny řádky co jsou v tabulce
+                        foreach (DataRow row in this.tabulka1.Rows)//pro všechny řádky co jsou v tabulce
                         {
-                            row = row1;
                             // Columns are read by position from SELECT *, so Sklad must keep id,
                             // name and type as its first three columns.
                             this.pomSklad = new Sklad((int)row[0],
@@ -138,9 +135,8 @@ namespace GastroSystem
                         //vymaž seznam, přidej do něj nové
                         this.sortiment.Clear();
 
-                        foreach (DataRow row2 in this.tabulka2.Rows)//pro všechny řádky co jsou v tabulce
+                        foreach (DataRow row in this.tabulka2.Rows)//pro všechny řádky co jsou v tabulce
                         {
-                            row = row2;
                             // The last argument is always false for every loaded item.
                             this.pomSortim = new Sortiment((int)row[0],
                                                           row[1].ToString(),
@@ -169,9 +165,8 @@ namespace GastroSystem
                         //vymaž seznam, přidej do něj nové
                         this.prijemky.Clear();
 
-                        foreach (DataRow row3 in this.tabulka3.Rows)//pro všechny řádky co jsou v tabulce
+                        foreach (DataRow row in this.tabulka3.Rows)//pro všechny řádky co jsou v tabulce
                         {
-                            row = row3;
                             // Reads by position, assuming id, source, target, date and info order.
                             // A NULL date fails the DateTime cast and stops the load.
                             this.pomPrijemka = new Prijemka((int)row[0],
@@ -323,8 +318,8 @@ namespace GastroSystem
                 else
                 {
                     int idPrijemka = (int)this.dataGridView1.SelectedRows[0].Cells[0].Value;
-                    string odkud = (string)this.dataGridView1.SelectedRows[0].Cells[1].Value.ToString();
-                    string kam = (string)this.dataGridView1.SelectedRows[0].Cells[2].Value.ToString();
+                    string odkud = this.dataGridView1.SelectedRows[0].Cells[1].Value.ToString();
+                    string kam = this.dataGridView1.SelectedRows[0].Cells[2].Value.ToString();
 
                     // true opens the existing receipt to show its items.
                     using (PrijemkaAddDialog dialog = new PrijemkaAddDialog(this.connString, this.sortiment, this.sklady, idPrijemka, odkud, kam,true))
@@ -348,7 +343,7 @@ namespace GastroSystem
         /// All three filter buttons share this handler, and the filter comes from whichever one is
         /// checked.
         /// </summary>
-        private void radioButton_24H_Click(object sender, EventArgs e)
+        private void radioButton_Click(object sender, EventArgs e)
         {
             this.nacistGrid();
         }
@@ -476,7 +471,7 @@ namespace GastroSystem
             this.radioButton_24H.TabStop = true;
             this.radioButton_24H.Text = "Posledních 24 hodin";
             this.radioButton_24H.UseVisualStyleBackColor = true;
-            this.radioButton_24H.Click += new EventHandler(this.radioButton_24H_Click);
+            this.radioButton_24H.Click += new EventHandler(this.radioButton_Click);
 
             this.radioButton_Vse.AutoSize = true;
             this.radioButton_Vse.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
@@ -487,7 +482,7 @@ namespace GastroSystem
             this.radioButton_Vse.TabStop = true;
             this.radioButton_Vse.Text = "Vše";
             this.radioButton_Vse.UseVisualStyleBackColor = true;
-            this.radioButton_Vse.Click += new EventHandler(this.radioButton_24H_Click);
+            this.radioButton_Vse.Click += new EventHandler(this.radioButton_Click);
 
             this.radioButton_Dny3.AutoSize = true;
             this.radioButton_Dny3.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
@@ -498,7 +493,7 @@ namespace GastroSystem
             this.radioButton_Dny3.TabStop = true;
             this.radioButton_Dny3.Text = "Poslední 3 dny";
             this.radioButton_Dny3.UseVisualStyleBackColor = true;
-            this.radioButton_Dny3.Click += new EventHandler(this.radioButton_24H_Click);
+            this.radioButton_Dny3.Click += new EventHandler(this.radioButton_Click);
 
             this.panel1.BackColor = System.Drawing.SystemColors.ActiveCaption;
             this.panel1.Controls.Add(this.buttonPolozky);
