@@ -425,7 +425,7 @@ namespace GastroSystem
             string info;
 
             if (string.IsNullOrEmpty(textBoxInformace.Text)) info = string.Empty;
-            else info = textBoxInformace.Text.ToString();
+            else info = textBoxInformace.Text;
                       
             // The fields now hold the selected names, which printing uses.
             this.odkud = comboBoxOdkud.SelectedItem.ToString();
@@ -577,21 +577,21 @@ namespace GastroSystem
                     if (polozkySkladOdkud.Count > 0)
                     {
                         probehloSklad = false;
-                        foreach (SkladPolozky item2 in polozkySkladOdkud)
+                        foreach (SkladPolozky polozkaSkladu in polozkySkladOdkud)
                         {
-                            if ((item.ID_Sortiment == item2.ID_Sortiment) && (item2.ID_Sortiment != null))
+                            if ((item.ID_Sortiment == polozkaSkladu.ID_Sortiment) && (polozkaSkladu.ID_Sortiment != null))
                             {
                                 probehloSklad = true;
                                 //jen aby se jednotky rovnaly
-                                if (item.Jednotka == item2.Jednotka)
+                                if (item.Jednotka == polozkaSkladu.Jednotka)
                                 {
                                     // With the same unit this is plain subtraction, e.g. 10 kg in
                                     // store minus 3 kg on the receipt leaves 7 kg.
-                                    v = new Vysledek(item2.Mnozstvi - item.Mnozstvi, item.Jednotka);
+                                    v = new Vysledek(polozkaSkladu.Mnozstvi - item.Mnozstvi, item.Jednotka);
                                 }
                                 else
                                 {
-                                    v = Prepocet.Prepocitej(item2.Mnozstvi, item2.Jednotka, item.Mnozstvi, item.Jednotka, false);
+                                    v = Prepocet.Prepocitej(polozkaSkladu.Mnozstvi, polozkaSkladu.Jednotka, item.Mnozstvi, item.Jednotka, false);
                                     // A unit of "chyba" means the two units could not be
                                     // converted. The item is removed from the receipt and the scan
                                     // of this store stops.
@@ -612,8 +612,8 @@ namespace GastroSystem
                                 else
                                 {     
                                     probehlo = true;
-                                    odebrano = item2;
-                                    if (!updatePolozkaSkladu(v.Mnozstvi, v.Jednotka, item2.ID)) uspech = probehlo = false;
+                                    odebrano = polozkaSkladu;
+                                    if (!updatePolozkaSkladu(v.Mnozstvi, v.Jednotka, polozkaSkladu.ID)) uspech = probehlo = false;
                                 }
 
                             }
@@ -641,21 +641,21 @@ namespace GastroSystem
                         if (polozkySkladKam.Count > 0)
                         {
                             probehloSklad = false;
-                            foreach (SkladPolozky item2 in polozkySkladKam)
+                            foreach (SkladPolozky polozkaSkladu in polozkySkladKam)
                             {
-                                if ((item.ID_Sortiment == item2.ID_Sortiment) && (item2.ID_Sortiment != null))
+                                if ((item.ID_Sortiment == polozkaSkladu.ID_Sortiment) && (polozkaSkladu.ID_Sortiment != null))
                                 {
                                     probehloSklad = true;
                                     //jen aby se jednotky rovnaly
-                                    if (item.Jednotka == item2.Jednotka)
+                                    if (item.Jednotka == polozkaSkladu.Jednotka)
                                     {
                                         // With the same unit this is plain addition, e.g. 7 kg in
                                         // store plus 3 kg gives 10 kg.
-                                        v = new Vysledek(item2.Mnozstvi + item.Mnozstvi, item.Jednotka);
+                                        v = new Vysledek(polozkaSkladu.Mnozstvi + item.Mnozstvi, item.Jednotka);
                                     }
                                     else
                                     {
-                                        v = Prepocet.Prepocitej(item2.Mnozstvi, item2.Jednotka, item.Mnozstvi, item.Jednotka, true);
+                                        v = Prepocet.Prepocitej(polozkaSkladu.Mnozstvi, polozkaSkladu.Jednotka, item.Mnozstvi, item.Jednotka, true);
                                         if (v.Jednotka == "chyba")
                                         {
                                             // The source store gets back what was taken from it above.
@@ -664,7 +664,7 @@ namespace GastroSystem
                                             break;
                                         }
                                     }
-                                    if (!updatePolozkaSkladu(v.Mnozstvi, v.Jednotka, item2.ID)) uspech = false;
+                                    if (!updatePolozkaSkladu(v.Mnozstvi, v.Jednotka, polozkaSkladu.ID)) uspech = false;
                                 }
                             }
                             // The target store has no row for this sortiment yet, so a new one is
@@ -706,11 +706,11 @@ namespace GastroSystem
             }
             else
             {
-                DialogResult dalog;
+                DialogResult result;
 
-                dalog = MessageBox.Show("Opravdu chcete potvrdit tuto příjemku a vykonat převody zboží?", "Potvrzení příjemky", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                result = MessageBox.Show("Opravdu chcete potvrdit tuto příjemku a vykonat převody zboží?", "Potvrzení příjemky", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-                if (dalog == DialogResult.Yes)
+                if (result == DialogResult.Yes)
                 {
                     if (!updatePrijemka())
                     {
@@ -742,7 +742,7 @@ namespace GastroSystem
 
                     this.Close();
                 }
-                else if (dalog == DialogResult.No)
+                else if (result == DialogResult.No)
                 {
                 }
             }
@@ -786,12 +786,12 @@ namespace GastroSystem
 
         private void buttonTisk_Click(object sender, EventArgs e)
         {
-            DialogResult dalog;
+            DialogResult result;
 
-            dalog = MessageBox.Show("Chcete vytisknout bez popisku?", "Dotaz", MessageBoxButtons.YesNo);
+            result = MessageBox.Show("Chcete vytisknout bez popisku?", "Dotaz", MessageBoxButtons.YesNo);
             // The question asks about printing without labels, so answering No turns the header
             // block on.
-            if (dalog == DialogResult.No) popisek = true;
+            if (result == DialogResult.No) popisek = true;
             else popisek = false;
             printDocument1.Print();
         }
