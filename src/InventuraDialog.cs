@@ -108,14 +108,14 @@ namespace GastroSystem
                         cmd.CommandType = CommandType.Text;
                         cmd.Parameters.AddWithValue("@datum", DateTime.Now);
                         cmd.Parameters.AddWithValue("@id_skladu", idcko);
-                        SqlDataReader rdr2 = cmd.ExecuteReader();
-                        while (rdr2.Read())
+                        SqlDataReader rdr = cmd.ExecuteReader();
+                        while (rdr.Read())
                         {
-                            idNew = rdr2[0].ToString();
+                            idNew = rdr[0].ToString();
 
                             getSuccess = true;
                         }
-                        rdr2.Close();
+                        rdr.Close();
                     }
 
                     idNewInt = int.Parse(idNew);
@@ -301,14 +301,14 @@ namespace GastroSystem
 
                     int idx;
                     SkladPolozky item;
-                    foreach (DataRow item2 in tabulka1.Rows)
+                    foreach (DataRow radek in tabulka1.Rows)
                     {
                         // This relies on the column order of Sklad_polozka, with the product id at
                         // index 4.
-                        item = new SkladPolozky((int)item2[0], (double)item2[1], item2[2].ToString(), (int)item2[3], (int)item2[4]);
+                        item = new SkladPolozky((int)radek[0], (double)radek[1], radek[2].ToString(), (int)radek[3], (int)radek[4]);
                         // A product id missing from the list loaded by nacistSortiment leaves the
                         // names empty, so the row is still kept.
-                        idx = sortiment.FindIndex(x => x.ID == (int)item2[4]);
+                        idx = sortiment.FindIndex(x => x.ID == (int)radek[4]);
                         if (idx >= 0)
                         {
                             item.TypSortimentu = sortiment[idx].Typ;
@@ -344,12 +344,12 @@ namespace GastroSystem
                     int idx;
                     InventuraPolozka item;
 
-                    foreach (DataRow item2 in tabulka1b.Rows)
+                    foreach (DataRow radek in tabulka1b.Rows)
                     {
-                        item = new InventuraPolozka((int)item2[0], (double)item2[1], item2[2].ToString(), (int)item2[3], (int)item2[4], "", "");
+                        item = new InventuraPolozka((int)radek[0], (double)radek[1], radek[2].ToString(), (int)radek[3], (int)radek[4], "", "");
                         // The same lookup rule applies here: a product missing from the list
                         // leaves the names empty.
-                        idx = sortiment.FindIndex(x => x.ID == (int)item2[4]);
+                        idx = sortiment.FindIndex(x => x.ID == (int)radek[4]);
                         if (idx >= 0)
                         {
                             item.TypSortimentu = sortiment[idx].Typ;
