@@ -174,11 +174,11 @@ namespace GastroSystem
                                 deleteUzaverka.ExecuteNonQuery();
                             }
 
-                            //Skladoveitem
-                            using (SqlCommand deleteSkladoveitem = new SqlCommand("DELETE FROM Sklad_polozka WHERE id_sklad =  @Id", con))
+                            //Sklad_polozka
+                            using (SqlCommand deleteSkladPolozka = new SqlCommand("DELETE FROM Sklad_polozka WHERE id_sklad =  @Id", con))
                             {
-                                deleteSkladoveitem.Parameters.AddWithValue("@Id", item);
-                                deleteSkladoveitem.ExecuteNonQuery();
+                                deleteSkladPolozka.Parameters.AddWithValue("@Id", item);
+                                deleteSkladPolozka.ExecuteNonQuery();
                             }
 
                             //Sklad
