@@ -48,7 +48,6 @@ namespace GastroSystem
             textBoxNazev.Text = nazev;
             idSort = idSortiment;                        
             connString = connStr;
-            textBoxNazev.Text = nazev;
             idColumn.DataPropertyName = "id";
             cenaColumn.DataPropertyName = "cena";
             CenaBColumn.DataPropertyName = "cenaB";
@@ -74,10 +73,8 @@ namespace GastroSystem
         
         private void nactiGrid()
         {
-            List<Cenik> c = new List<Cenik>();
             // ToList builds a new list, so removing rows from the grid never changes ceniky.
-            c = ceniky.Where(x => x.ID_Sortiment == idSort).ToList<Cenik>();
-            vybraneCeniky = c;
+            vybraneCeniky = ceniky.Where(x => x.ID_Sortiment == idSort).ToList();
             bindingSource.DataSource = vybraneCeniky;
         }
 
