@@ -130,22 +130,22 @@ namespace GastroSystem
         void childUpdate()
         {
             child.Clear();
-            int? pom = null;
+            int? idSkupiny = null;
 
             if (comboBoxSkupiny.SelectedItem != null)
             {
                 foreach (Skupina sk in skupina)
                 {
                     // The combo holds names only, so the group is found by name. If names repeat,
-                    // the last matching group in the list wins. If none matches, pom stays null,
-                    // no subgroup qualifies and the grid is left empty.
-                    if (comboBoxSkupiny.SelectedItem.ToString() == sk.Nazev) pom = sk.ID;
+                    // the last matching group in the list wins. If none matches, idSkupiny stays
+                    // null, no subgroup qualifies and the grid is left empty.
+                    if (comboBoxSkupiny.SelectedItem.ToString() == sk.Nazev) idSkupiny = sk.ID;
                 }
                 foreach (Skupina sk in podskupina)
                 {
                     // Subgroups are keyed by ID so a deleted subgroup can be removed from the view
                     // by its ID.
-                    if (sk.ID_predek == pom) child.Add(sk.ID, sk);
+                    if (sk.ID_predek == idSkupiny) child.Add(sk.ID, sk);
                 }
 
                 // The grid is bound to a new list of the dictionary values, so later changes to
