@@ -384,9 +384,8 @@ namespace GastroSystem
         /// </summary>
         private bool updatePrijemka()
         {
-            // These locals hide the odkud and kam fields, which are reached through this.
-            int odkud = -1;
-            int kam = -1;
+            int idOdkud = -1;
+            int idKam = -1;
             
             if (comboBoxOdkud.SelectedItem == null)
             {
@@ -404,21 +403,21 @@ namespace GastroSystem
                 return false;
             }
             // "Dodavatel" and "Jinam" must match the strings added to the combos in nacistTyp.
-            if (comboBoxOdkud.SelectedItem.ToString() == "Dodavatel") odkud = 0;
+            if (comboBoxOdkud.SelectedItem.ToString() == "Dodavatel") idOdkud = 0;
             else
             {
                 foreach (Sklad item in sklady)
                 {
-                    if (item.Nazev == comboBoxOdkud.SelectedItem.ToString()) odkud = item.ID;
+                    if (item.Nazev == comboBoxOdkud.SelectedItem.ToString()) idOdkud = item.ID;
                 }
             }
-            if (comboBoxKam.SelectedItem.ToString() == "Dodavatel") kam = 0;
-            else if (comboBoxKam.SelectedItem.ToString() == "Jinam") kam = -2;
+            if (comboBoxKam.SelectedItem.ToString() == "Dodavatel") idKam = 0;
+            else if (comboBoxKam.SelectedItem.ToString() == "Jinam") idKam = -2;
             else
             {
                 foreach (Sklad item in sklady)
                 {
-                    if (item.Nazev == comboBoxKam.SelectedItem.ToString()) kam = item.ID;
+                    if (item.Nazev == comboBoxKam.SelectedItem.ToString()) idKam = item.ID;
                 }
             }
 
@@ -443,15 +442,15 @@ namespace GastroSystem
                         com.Parameters.AddWithValue("@odkud", this.odkud);
                         com.Parameters.AddWithValue("@kam", this.kam);
                         com.Parameters.AddWithValue("@info", info);
-                        com.Parameters.AddWithValue("@id_odkud", odkud);
-                        com.Parameters.AddWithValue("@id_kam", kam);
+                        com.Parameters.AddWithValue("@id_odkud", idOdkud);
+                        com.Parameters.AddWithValue("@id_kam", idKam);
                         com.Parameters.AddWithValue("@id", idPrijemka);
 
                         com.ExecuteNonQuery();
                     }
                 }
-                pomPrijemka = new Prijemka(this.idPrijemka, this.odkud, this.kam, DateTime.Now, info, odkud,
-                    kam);
+                pomPrijemka = new Prijemka(this.idPrijemka, this.odkud, this.kam, DateTime.Now, info, idOdkud,
+                    idKam);
 
                 return true;
             }
